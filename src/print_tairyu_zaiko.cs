@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
-using dock;
-using joint_kensaku;
 
 
 namespace TanaKanri2014

@@ -1,0 +1,47 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace TanaKanri2014
+{
+    /// <summary>
+    /// Summary description for CR_kajyo_zaiko_list.
+    /// </summary>
+    public class CR_kajyo_zaiko_list : ReportClass
+    {
+        public CR_kajyo_zaiko_list()
+        {
+        }
+        public override string ResourceName
+        {
+            get
+            {
+                return "CR_kajyo_zaiko_list.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+        public override string FullResourceName
+        {
+            get
+            {
+                return "TanaKanri2014.CR_kajyo_zaiko_list.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace TanaKanri2014
+{
+    /// <summary>
+    /// Summary description for CR_syohin_tanaoroshi_Ichiran.
+    /// </summary>
+    public class CR_syohin_tanaoroshi_Ichiran : ReportClass
+    {
+        public CR_syohin_tanaoroshi_Ichiran()
+        {
+        }
+        public override string ResourceName
+        {
+            get
+            {
+                return "CR_syohin_tanaoroshi_Ichiran.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+        public override string FullResourceName
+        {
+            get
+            {
+                return "TanaKanri2014.CR_syohin_tanaoroshi_Ichiran.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+    }
+}
