@@ -29,6 +29,11 @@ namespace TanaKanri2014
             Directory.CreateDirectory(work_dir);
             AppDomain.CurrentDomain.SetData("DataDirectory", work_dir);
 
+            // バーコードとＱＲコードの印刷用画像の保存先
+            string image_dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TanaKanri2014");
+            Directory.CreateDirectory(Path.Combine(image_dir, "バーコードイメージデータ"));
+            Directory.CreateDirectory(Path.Combine(image_dir, "QRコードイメージデータ"));
+
             // すべての接続が読む App_Data～App_Data3 が空なら、既定の接続文字列のファイルを作業フォルダに置く
             Properties.Settings settei = Properties.Settings.Default;
             if (string.IsNullOrEmpty(settei.App_Data))

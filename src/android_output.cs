@@ -520,8 +520,8 @@ namespace TanaKanri2014
                     // The database under the user's application data folder is used when it
                     // exists. Otherwise a tanakanri.db relative to the current working directory
                     // is copied.
-                    string file1 = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) +
-                                   "\\EVNENIA.JP\\棚卸管理システム\\tanakanri.db";
+                    string file1 = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData),
+                                   "EVNENIA.JP", "棚卸管理システム", "tanakanri.db");
 
                     if (System.IO.File.Exists(file1) == true)
                     {
@@ -529,7 +529,7 @@ namespace TanaKanri2014
                         if (System.IO.Directory.Exists(Properties.Settings.Default.Kyoyu_DRIVE + ":\\") == true)
                         {
                             // A copy already on the shared drive is overwritten.
-                            System.IO.File.Copy(file1, Properties.Settings.Default.Kyoyu_DRIVE + ":\\tanakanri.db", true);
+                            System.IO.File.Copy(file1, System.IO.Path.Combine(Properties.Settings.Default.Kyoyu_DRIVE + ":\\", "tanakanri.db"), true);
                         }
                         else
                         {
@@ -547,7 +547,7 @@ namespace TanaKanri2014
                         // コピー先ドライブ割当確認
                         if (System.IO.Directory.Exists(Properties.Settings.Default.Kyoyu_DRIVE + ":\\") == true)
                         {
-                            System.IO.File.Copy("tanakanri.db", Properties.Settings.Default.Kyoyu_DRIVE + ":\\tanakanri.db", true);
+                            System.IO.File.Copy("tanakanri.db", System.IO.Path.Combine(Properties.Settings.Default.Kyoyu_DRIVE + ":\\", "tanakanri.db"), true);
                         }
                         else
                         {

@@ -609,7 +609,7 @@ namespace TanaKanri2014
 						// would be skipped, but a drive prefix always comes first here.
 						if ((lFname.IndexOf("_tana_print_youkyu") > 0) || (lFname.IndexOf("_qr_print_youkyu") > 0)){
 							// ローカルフォルダ取得
-							string lWorkDir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\EVNENIA.JP\\棚卸管理システム\\";
+							string lWorkDir = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "EVNENIA.JP", "棚卸管理システム") + System.IO.Path.DirectorySeparatorChar;
 							if(Directory.Exists(lWorkDir) == true){
 								if (File.Exists(lFname) == true){
 									//共有フォルダ内のファイルをローカルフォルダへ同期

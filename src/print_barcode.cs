@@ -578,7 +578,7 @@ namespace TanaKanri2014
                 com.ExecuteNonQuery();
 
                 string path_main = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-                string path_barcode = path_main + "\\TanaKanri2014\\バーコードイメージデータ\\br_";
+                string path_barcode = System.IO.Path.Combine(path_main, "TanaKanri2014", "バーコードイメージデータ", "br_");
 
                 //ワークテーブルに追加するSQL文
                 str_sql="INSERT INTO w_barcode_list" + "\r\n";
@@ -761,7 +761,7 @@ namespace TanaKanri2014
 
                 //印刷したバーコードの画像を削除する
                 string path_main = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-                string path_folder = path_main + "\\TanaKanri2014\\バーコードイメージデータ\\";
+                string path_folder = System.IO.Path.Combine(path_main, "TanaKanri2014", "バーコードイメージデータ");
 
                 string strFile = " ";
 

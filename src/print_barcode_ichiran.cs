@@ -592,7 +592,7 @@ namespace TanaKanri2014
                         cm.ExecuteNonQuery();
 
                         string my_Folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-                        string bcd_path = my_Folder + "\\TanaKanri2014\\バーコードイメージデータ\\br_";
+                        string bcd_path = System.IO.Path.Combine(my_Folder, "TanaKanri2014", "バーコードイメージデータ", "br_");
 
                         string sql_insert = "INSERT INTO w_barcode_list" + "\r\n";
                         sql_insert += "(" + "\r\n";
@@ -763,7 +763,7 @@ namespace TanaKanri2014
                 Cursor.Current = Cursors.WaitCursor;
 
                 string my_Folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-                string img_folder = my_Folder + "\\TanaKanri2014\\バーコードイメージデータ\\";
+                string img_folder = System.IO.Path.Combine(my_Folder, "TanaKanri2014", "バーコードイメージデータ");
 
                 // On close, every .png file in the image folder is deleted, not only the ones made
                 // by this run.

@@ -792,7 +792,7 @@ Properties.Settings.Default.Save();
 
                string my_document_path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
 
-               string qr_code_picture_path = my_document_path + "\\TanaKanri2014\\QRコードイメージデータ\\qr_";
+               string qr_code_picture_path = System.IO.Path.Combine(my_document_path, "TanaKanri2014", "QRコードイメージデータ", "qr_");
 
 
                 //商品情報を保存
@@ -1020,7 +1020,7 @@ Properties.Settings.Default.Save();
                 string my_document_path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
 
                 //対象フォルダ
-                string qr_code_picture_folder = my_document_path + "\\TanaKanri2014\\QRコードイメージデータ\\";
+                string qr_code_picture_folder = System.IO.Path.Combine(my_document_path, "TanaKanri2014", "QRコードイメージデータ");
 
 
                 foreach (string fileName in System.IO.Directory.GetFiles(qr_code_picture_folder,"*.png"))

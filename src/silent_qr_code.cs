@@ -285,7 +285,7 @@ namespace TanaKanri2014
                 string filter, picture_file_path;
                 filter = System.Environment.GetFolderPath(
                 Environment.SpecialFolder.Personal);
-                picture_file_path = filter + "\\TanaKanri2014\\QRコードイメージデータ\\qr_";
+                picture_file_path = Path.Combine(filter, "TanaKanri2014", "QRコードイメージデータ", "qr_");
 
                 sql = "INSERT INTO w_qr_code_list\r\n(\r\n" +
                 "syohin_cd,\r\njan_cd,\r\nsyohin_name,\r\ngroup_cd,\r\nnisugata_cd,\r\nzaiko_suryou," +
@@ -404,7 +404,7 @@ namespace TanaKanri2014
                 string filter, picture_folder_path;
                 filter = System.Environment.GetFolderPath(
                 Environment.SpecialFolder.Personal);
-                picture_folder_path = filter + "\\TanaKanri2014\\QRコードイメージデータ\\";
+                picture_folder_path = Path.Combine(filter, "TanaKanri2014", "QRコードイメージデータ");
                 // Every .png file in the folder is deleted, not only the images made for this
                 // request.
                 string[] files = Directory.GetFiles(picture_folder_path, "*.png");

@@ -122,6 +122,7 @@ namespace TanaKanri2014
             this.dgv_ichiran.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.dgv_ichiran.Size = new System.Drawing.Size(920, 501);
             this.dgv_ichiran.TabIndex = 1;
+            this.dgv_ichiran.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv_ichiran_DataError);
             // 
             // btn_clear
             // 

@@ -750,7 +750,7 @@ namespace TanaKanri2014
             {
                 // When this folder exists, the chosen file is copied into it. Otherwise it goes to
                 // the working directory. The source file is deleted after a successful copy.
-                string SrcDB = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\SAMPLEWORKS.EXAMPLE\棚卸管理システム\"; //元の共有フォルダ
+                string SrcDB = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "EVNENIA.JP", "棚卸管理システム") + System.IO.Path.DirectorySeparatorChar; //元の共有フォルダ
 
                 if (System.IO.Directory.Exists(SrcDB))
                 {
@@ -983,6 +983,7 @@ namespace TanaKanri2014
             this.dgv_ichiran.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.dgv_ichiran.Size = new System.Drawing.Size(920, 501);
             this.dgv_ichiran.TabIndex = 1;
+            this.dgv_ichiran.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv_ichiran_DataError);
             // 
             // pic_title
             // 

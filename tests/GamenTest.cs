@@ -75,7 +75,8 @@ namespace TanaKanri2014.Tests
 
         protected static DataTable select(string command)
         {
-            return select(Properties.Settings.Default.App_Data, command);
+            // 日付はフォームが書いた ja-JP の文字列
+            return select(Properties.Settings.Default.App_Data + ";DateTimeFormat=CurrentCulture", command);
         }
 
         protected static DataTable select(string conn_string, string command)
@@ -115,7 +116,14 @@ namespace TanaKanri2014.Tests
 
         protected static object field(object obj, string name)
         {
-            return obj.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(obj);
+            for (Type type = obj.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo info = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (info != null)
+                {
+                    return info.GetValue(obj);
+                }
+            }
         }
 
         protected static object yobu(object obj, string method, params object[] args)
@@ -201,6 +209,16 @@ namespace TanaKanri2014.Tests
             {
                 seigyo<TextBox>(f, "txt_barcode").Text = code;
                 click(f, "btn_ok");
+            };
+        }
+
+        // ファイル選択画面でファイルを選んで開く
+        protected static Action<Form> file(FileDialog dialog, string path)
+        {
+            return f =>
+            {
+                ((ComboBox)field(dialog, "fileNameComboBox")).Text = path;
+                ((Button)field(dialog, "openSaveButton")).PerformClick();
             };
         }
 
