@@ -54,6 +54,12 @@ namespace TanaKanri2014.Tests
             Assert.Equal(8m, zaiko.Rows[0]["zaiko_suryou"]);
             Assert.Equal(5m, zaiko.Rows[1]["zaiko_suryou"]);
             Assert.Equal(System.DateTime.Today, ((System.DateTime)zaiko.Rows[1]["tanaoroshi_bi"]).Date);
+
+            // 商品棚卸一覧表
+            List<DataTable> report = new List<DataTable>();
+            kotaeru(() => click(form, "btn_print"), ok, preview(report));
+            Assert.Equal(2, report[0].Rows.Count);
+            Assert.Equal(5m, report[0].Rows[1]["棚卸数量"]);
             form.Close();
         }
     }

@@ -35,6 +35,12 @@ namespace TanaKanri2014.Tests
             DataTable zaiko = select("SELECT syohin_cd, zaiko_suryou FROM m_syohin ORDER BY syohin_cd");
             Assert.Equal(15m, zaiko.Rows[0]["zaiko_suryou"]);
             Assert.Equal(5m, zaiko.Rows[1]["zaiko_suryou"]);
+
+            // 商品入荷一覧表
+            List<DataTable> report = new List<DataTable>();
+            kotaeru(() => click(form, "btn_print"), ok, preview(report));
+            Assert.Equal(2, report[0].Rows.Count);
+            Assert.Equal(2m, report[0].Rows[1]["入荷数量"]);
             form.Close();
         }
     
@@ -59,7 +65,12 @@ namespace TanaKanri2014.Tests
             DataTable zaiko = select("SELECT zaiko_suryou FROM m_syohin ORDER BY syohin_cd");
             Assert.Equal(6m, zaiko.Rows[0][0]);
             Assert.Equal(0m, zaiko.Rows[1][0]);
-            Assert.Equal(2, select("SELECT * FROM t_syukka").Rows.Count);
+
+            // 商品出荷一覧表
+            List<DataTable> report = new List<DataTable>();
+            kotaeru(() => click(form, "btn_print"), ok, preview(report));
+            Assert.Equal(2, report[0].Rows.Count);
+            Assert.Equal(3m, report[0].Rows[1]["出荷数量"]);
             form.Close();
         }
     }
