@@ -62,5 +62,97 @@ namespace TanaKanri2014.Tests
             Assert.Equal(5m, report[0].Rows[1]["棚卸数量"]);
             form.Close();
         }
+    
+        [Fact]
+        public void android_muke_data_wo_kyoyu_folder_ni_shutsuryoku_suru()
+        {
+            syohin("0001", "4900000000011", "りんご", "001", 10, 20, "2014/05/01 10:00:00");
+            syohin("0002", "4900000000028", "みかん", "002", 3, 20);
+            Properties.Settings.Default.Kyoyu_IP = "192.0.2.10";
+            Properties.Settings.Default.Kyoyu_USER = "tana";
+            Properties.Settings.Default.Kyoyu_PASS = "pass";
+            Properties.Settings.Default.Kyoyu_FOLDER = "share";
+            android_output form = hiraku(new android_output());
+
+            List<string> messages = kotaeru(() => click(form, "btn_ok"), ok);
+            Assert.Equal(new[] { "データ出力に成功しました。" }, messages);
+
+            string tanmatsu = "Data Source=" + Path.Combine(drive, "tanakanri.db");
+            DataTable m_syohin = select(tanmatsu, "SELECT syohin_cd, group_name, nisugata_name, zaiko_suryou, jitsu_zaiko_suryou, tanaoroshi_bi, tanaoroshi_flag FROM m_syohin ORDER BY syohin_cd");
+            Assert.Equal(new object[] { "0001", "食品", "個", 10m, 10m, "2014/05/01", "済" }, m_syohin.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "0002", "雑貨", "個", 3m, 3m, System.DBNull.Value, System.DBNull.Value }, m_syohin.Rows[1].ItemArray);
+            Assert.Equal(6, select(tanmatsu, "SELECT * FROM m_code").Rows.Count);
+            DataTable m_settei = select(tanmatsu, "SELECT * FROM m_settei");
+            Assert.Equal(new object[] { "01", "192.0.2.10", "tana", "pass", "share", "/" }, m_settei.Rows[0].ItemArray);
+        }
+
+        // 端末が共有フォルダに置いた印刷要求を、メニューのタイマー処理が1回分処理したときの印刷出力
+        private string youkyu_shori(string file_name, string[] lines, List<string> messages, params System.Action<Form>[] kotae)
+        {
+            string youkyu = Path.Combine(drive, file_name);
+            File.WriteAllLines(youkyu, lines);
+            menu m = new menu();
+            StringWriter printer = new StringWriter();
+            TextWriter stdout = System.Console.Out;
+            System.Console.SetOut(printer);
+            try
+            {
+                messages.AddRange(kotaeru(() => yobu(m, "MyClock", new object[] { null }), kotae));
+            }
+            finally
+            {
+                System.Console.SetOut(stdout);
+            }
+            Assert.False(File.Exists(youkyu));
+            return printer.ToString();
+        }
+
+        [Fact]
+        public void tana_no_insatsu_youkyu_wa_tanaoroshi_list_wo_insatsu_suru()
+        {
+            syohin("0001", "4900000000011", "りんご", "001", 10, 20, "2014/05/01 10:00:00");
+            syohin("0002", "4900000000028", "みかん", "002", 3, 20, "2014/04/30 10:00:00");
+            syohin("0003", "4900000000035", "ほうき", "002", 5, 20, "2014/06/10 10:00:00");
+            List<string> messages = new List<string>();
+            string output = youkyu_shori("tanmatsu1_tana_print_youkyu.txt",
+                new[] { "[Group]:001,002", "[Gsub]:食品,雑貨", "[Syohin]:1,,", "[Tana]:2,2014/05/01,終了日付" }, messages);
+
+            Assert.Empty(messages);
+            string[] gyou = output.TrimEnd().Split('\n');
+            Assert.Equal(3, gyou.Length);
+            Assert.StartsWith("[CR_zaiko_tanaoroshi_list]", gyou[0]);
+            Assert.StartsWith("1\t0001\t", gyou[1]);
+            Assert.StartsWith("2\t0003\t", gyou[2]);
+            Assert.Contains("\t食品, 雑貨\t指定しない\t2014/05/01　～　", gyou[1]);
+        }
+
+        [Fact]
+        public void qr_no_insatsu_youkyu_wa_qr_code_wo_receipt_printer_ni_insatsu_suru()
+        {
+            syohin("0001", "4900000000011", "りんご", "001", 10, 20);
+            syohin("0002", "4900000000028", "みかん", "001", 3, 20);
+            syohin("0003", "4900000000035", "ほうき", "002", 5, 20);
+            Properties.Settings.Default.Receipt_Printer = "EPSON TM-T90";
+            List<string> messages = new List<string>();
+            string output = youkyu_shori("tanmatsu1_qr_print_youkyu.txt",
+                new[] { "[Group]:001", "[Gsub]:食品", "[Syohin]:2,0002,0009", "[Print]:1" }, messages);
+
+            Assert.Empty(messages);
+            string[] gyou = output.TrimEnd().Split('\n');
+            Assert.Equal(new[] { "[CR_qr_code] EPSON TM-T90" }, new[] { gyou[0] });
+            Assert.Equal(2, gyou.Length);
+            Assert.StartsWith("1\t0002\t4900000000028\tみかん\t食品\t", gyou[1]);
+        }
+
+        [Fact]
+        public void sangyou_no_insatsu_youkyu_wa_yomikomi_error()
+        {
+            List<string> messages = new List<string>();
+            string output = youkyu_shori("tanmatsu1_tana_print_youkyu.txt",
+                new[] { "[Group]:001", "[Gsub]:食品", "[Syohin]:1,," }, messages, ok);
+
+            Assert.Equal(new[] { "印刷要求ファイルの読み込みに失敗しました。" }, messages);
+            Assert.Equal("", output);
+        }
     }
 }

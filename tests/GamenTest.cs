@@ -158,7 +158,8 @@ namespace TanaKanri2014.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (mita.Contains(f) || !f.Visible || !f.Modal)
+                    // 画像を作っている間の進捗画面は、作り終わると自分で閉じる
+                    if (mita.Contains(f) || !f.Visible || !f.Modal || f is now_printing)
                     {
                         continue;
                     }

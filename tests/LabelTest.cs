@@ -12,9 +12,6 @@ namespace TanaKanri2014.Tests
     // バーコード・バーコード一覧表・ＱＲコードの印刷（画像を作ってからプレビュー）
     public class LabelTest : GamenTest
     {
-        // 画像を作っている間の進捗画面は、作り終わると自分で閉じる
-        private static readonly Action<Form> matsu = f => { };
-
         public LabelTest()
         {
             syohin("0001", "4900000000011", "りんご", "001", 10, 20);
@@ -47,7 +44,7 @@ namespace TanaKanri2014.Tests
             group_sentaku(form, 1);
 
             List<DataTable> report = new List<DataTable>();
-            kotaeru(() => click(form, "btn_ok"), ok, matsu, preview(report));
+            kotaeru(() => click(form, "btn_ok"), ok, preview(report));
             Assert.Equal(2, report[0].Rows.Count);
             Assert.Equal("20 個", report[0].Rows[0]["適正在庫数量_表示用"]);
             foreach (DataRow row in report[0].Rows)
@@ -63,7 +60,7 @@ namespace TanaKanri2014.Tests
             print_barcode_ichiran form = hiraku(new print_barcode_ichiran());
 
             List<DataTable> report = new List<DataTable>();
-            kotaeru(() => click(form, "btn_ok"), ok, matsu, preview(report));
+            kotaeru(() => click(form, "btn_ok"), ok, preview(report));
             Assert.Equal(3, report[0].Rows.Count);
             foreach (DataRow row in report[0].Rows)
             {
@@ -83,7 +80,7 @@ namespace TanaKanri2014.Tests
             seigyo<RadioButton>(form, "rbtn_qr_patern_3").Checked = true;
 
             List<DataTable> report = new List<DataTable>();
-            kotaeru(() => click(form, "btn_ok"), ok, matsu, preview(report));
+            kotaeru(() => click(form, "btn_ok"), ok, preview(report));
             Assert.Equal(1, report[0].Rows.Count);
             Assert.Equal("0003,ほうき,雑貨,12", yomu(report[0].Rows[0]["ＱＲコード画像パス"].ToString()));
             kotaeru(() => form.Close(), ok);
