@@ -141,7 +141,7 @@ namespace TanaKanri2014
             }
             //テーブルを作成して列を追加していきます。列の追加が完了したら、行を追加します。
             DataTable dt = new DataTable();
-            dt.Columns.Add("データ番号", typeof(Decimal));
+            dt.Columns.Add("データ番号", typeof(String));
             dt.Columns.Add("商品コード", typeof(String));
             dt.Columns.Add("ＪＡＮコード", typeof(String));
             dt.Columns.Add("商品名", typeof(String));

@@ -89,10 +89,16 @@ namespace TanaKanri2014.Tests
             }
         }
 
+        // グループ（食品・雑貨）と荷姿（個・箱）のコード
+        protected static void codes()
+        {
+            sql("INSERT OR IGNORE INTO m_code VALUES ('100', '001', '食品'), ('100', '002', '雑貨'), ('101', '001', '個'), ('101', '002', '箱')");
+        }
+
         // グループ・荷姿のコードと商品を登録する
         protected static void syohin(string syohin_cd, string jan_cd, string name, string group_cd, decimal zaiko, decimal tekisei, string tanaoroshi_bi = null, string hendou_bi = null, decimal genka = 100)
         {
-            sql("INSERT OR IGNORE INTO m_code VALUES ('100', '001', '食品'), ('100', '002', '雑貨'), ('101', '001', '個'), ('101', '002', '箱')");
+            codes();
             sql(string.Format(CultureInfo.InvariantCulture,
                 "INSERT INTO m_syohin VALUES ('{0}', '{1}', '{2}', '{3}', '001', {4}, {5}, {6}, {7}, {8}, '2014/04/01 9:00:00', null)",
                 syohin_cd, jan_cd, name, group_cd, zaiko, genka, tekisei,
@@ -149,7 +155,9 @@ namespace TanaKanri2014.Tests
         /// </summary>
         protected static List<string> kotaeru(Action sousa, params Action<Form>[] kotae)
         {
-            HashSet<Form> mita = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> mae = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> mita = new HashSet<Form>(mae);
+            DateTime kigen = DateTime.Now.AddSeconds(60);
             Queue<Action<Form>> nokori = new Queue<Action<Form>>(kotae);
             List<string> messages = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -158,6 +166,13 @@ namespace TanaKanri2014.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
+                    // 応答できない画面が残ったら、閉じてテストを終わらせる
+                    if (DateTime.Now > kigen && !mae.Contains(f))
+                    {
+                        messages.Add("時間切れ:" + f.GetType().Name + ":" + f.Text);
+                        f.Close();
+                        continue;
+                    }
                     // 画像を作っている間の進捗画面は、作り終わると自分で閉じる
                     if (mita.Contains(f) || !f.Visible || !f.Modal || f is now_printing)
                     {
@@ -175,7 +190,9 @@ namespace TanaKanri2014.Tests
                     {
                         messages.Add(text);
                     }
-                    nokori.Dequeue()(f);
+                    // 応答の中でさらにダイアログが開いても待てるように、タイマーの外で応答する
+                    Action<Form> kotae1 = nokori.Dequeue();
+                    f.BeginInvoke((Action)(() => kotae1(f)));
                 }
             };
             timer.Start();
@@ -213,9 +230,13 @@ namespace TanaKanri2014.Tests
             };
         }
 
-        // ファイル選択画面でファイルを選んで開く
+        // ファイル選択画面でファイルを選んで開く（画面の初期フォルダはそのファイルのフォルダ）
         protected static Action<Form> file(FileDialog dialog, string path)
         {
+            if (string.IsNullOrEmpty(dialog.InitialDirectory))
+            {
+                dialog.InitialDirectory = Path.GetDirectoryName(path);
+            }
             return f =>
             {
                 ((ComboBox)field(dialog, "fileNameComboBox")).Text = path;
