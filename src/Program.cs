@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data.SQLite;
 using System.IO;
 using System.Windows.Forms;
@@ -34,8 +35,15 @@ namespace TanaKanri2014
             Directory.CreateDirectory(Path.Combine(image_dir, "バーコードイメージデータ"));
             Directory.CreateDirectory(Path.Combine(image_dir, "QRコードイメージデータ"));
 
-            // すべての接続が読む App_Data～App_Data3 が空なら、既定の接続文字列のファイルを作業フォルダに置く
+            // mono の設定の保存は、値を入れていない項目（体験版の TM、NK など）を空で書き込むため、
+            // すべての項目に今の値を入れ直しておく
             Properties.Settings settei = Properties.Settings.Default;
+            foreach (SettingsProperty koumoku in settei.Properties)
+            {
+                settei[koumoku.Name] = settei[koumoku.Name];
+            }
+
+            // すべての接続が読む App_Data～App_Data3 が空なら、既定の接続文字列のファイルを作業フォルダに置く
             if (string.IsNullOrEmpty(settei.App_Data))
             {
                 settei.App_Data = data_source(settei.TanaKanriDBConnectionString, work_dir);

@@ -57,7 +57,7 @@ namespace TanaKanri2014
             this.pic_title.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pic_title.Location = new System.Drawing.Point(12, 12);
             this.pic_title.Name = "pic_title";
-            this.pic_title.Size = new System.Drawing.Size(296, 40);
+            this.pic_title.Size = new System.Drawing.Size(330, 40);
             this.pic_title.TabStop = false;
             // 
             // lbl_syohin_cd

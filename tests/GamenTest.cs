@@ -36,14 +36,12 @@ namespace TanaKanri2014.Tests
             }
             Thread.CurrentThread.CurrentCulture = new CultureInfo("ja-JP");
 
-            // 毎回、既定の設定と新しいデータベースから始める
-            foreach (System.Configuration.SettingsProperty p in Properties.Settings.Default.Properties)
+            // 毎回、初めて起動したときの設定と新しいデータベースから始める
+            if (Directory.Exists(Path.Combine(test_dir, "data")))
             {
-                if (p.Attributes.ContainsKey(typeof(System.Configuration.UserScopedSettingAttribute)))
-                {
-                    Properties.Settings.Default[p.Name] = p.DefaultValue;
-                }
+                Directory.Delete(Path.Combine(test_dir, "data"), true);
             }
+            Properties.Settings.Default.Reload();
             foreach (string file in Directory.GetFiles(test_dir))
             {
                 File.Delete(file);
