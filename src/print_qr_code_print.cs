@@ -1,80 +1,27 @@
-using System;
-using System.Windows.Forms;
 using System.Data;
 
 namespace TanaKanri2014
 {
-    public partial class print_qr_code_print : Form
+    /// <summary>
+    /// ＱＲコードの印刷画面（レシートプリンタ）
+    /// </summary>
+    public class print_qr_code_print : print_preview
     {
         public print_qr_code_print(DataSet wDs)
         {
-            this.InitializeComponent();
-            this.pDs = wDs;
-        }
-
-        private DataSet pDs = new DataSet();
-
-        private void print_qr_code_print_Load(object sender, EventArgs e)
-        {
+            this.Text = "ＱＲコード印刷";
             // 80mm幅ロール紙なら幅の広いレイアウト、それ以外は狭いレイアウト
             if (TanaKanri2014.Properties.Settings.Default.Paper_Width == "８０mm幅ロール紙")
             {
-                CR_qr_code_wide report = new CR_qr_code_wide();
-                report.SetDataSource(this.pDs.Tables[0]);
-                report.PrintOptions.PrinterName = TanaKanri2014.Properties.Settings.Default.Receipt_Printer;
-                report.PrintOptions.PaperSize = CrystalDecisions.Shared.PaperSize.PaperTabloid;
-                crystalReportViewer1.ReportSource = report;
-                crystalReportViewer1.RefreshReport();
+                this.report = new CR_qr_code_wide();
             }
             else
             {
-                CR_qr_code report = new CR_qr_code();
-                report.SetDataSource(this.pDs.Tables[0]);
-                report.PrintOptions.PrinterName = TanaKanri2014.Properties.Settings.Default.Receipt_Printer;
-                report.PrintOptions.PaperSize = CrystalDecisions.Shared.PaperSize.PaperTabloid;
-                crystalReportViewer1.ReportSource = report;
-                crystalReportViewer1.RefreshReport();
+                this.report = new CR_qr_code();
             }
-            // 前回閉じたときの画面の状態で開く（他の印刷画面と共通の設定）
-            switch (TanaKanri2014.Properties.Settings.Default.WindowsState)
-            {
-                case "NORMAL":
-                    this.WindowState = FormWindowState.Normal;
-                    break;
-                case "MINIMIZED":
-                    this.WindowState = FormWindowState.Minimized;
-                    break;
-                case "MAXIMIZED":
-                    this.WindowState = FormWindowState.Maximized;
-                    break;
-                default:
-                    this.WindowState = FormWindowState.Normal;
-                    break;
-            }
+            this.report.SetDataSource(wDs.Tables[0]);
+            this.report.PrintOptions.PrinterName = TanaKanri2014.Properties.Settings.Default.Receipt_Printer;
+            this.report.PrintOptions.PaperSize = CrystalDecisions.Shared.PaperSize.PaperTabloid;
         }
-
-        private void print_qr_code_print_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            switch (this.WindowState)
-            {
-                case FormWindowState.Normal:
-                    TanaKanri2014.Properties.Settings.Default.WindowsState = "NORMAL";
-                    TanaKanri2014.Properties.Settings.Default.Save();
-                    break;
-                case FormWindowState.Minimized:
-                    TanaKanri2014.Properties.Settings.Default.WindowsState = "MINIMIZED";
-                    TanaKanri2014.Properties.Settings.Default.Save();
-                    break;
-                case FormWindowState.Maximized:
-                    TanaKanri2014.Properties.Settings.Default.WindowsState = "MAXIMIZED";
-                    TanaKanri2014.Properties.Settings.Default.Save();
-                    break;
-                default:
-                    TanaKanri2014.Properties.Settings.Default.WindowsState = "NORMAL";
-                    TanaKanri2014.Properties.Settings.Default.Save();
-                    break;
-            }
-        }
-
     }
 }

@@ -1,6 +1,6 @@
 namespace TanaKanri2014
 {
-    partial class print_tairyu_zaiko_print
+    partial class print_preview
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -15,7 +15,7 @@ namespace TanaKanri2014
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(print_tairyu_zaiko_print));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(print_preview));
             this.crystalReportViewer1 = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
             this.SuspendLayout();
             // 
@@ -31,18 +31,17 @@ namespace TanaKanri2014
             this.crystalReportViewer1.TabIndex = 0;
             this.crystalReportViewer1.ToolPanelView = CrystalDecisions.Windows.Forms.ToolPanelViewType.None;
             // 
-            // print_tairyu_zaiko_print
+            // print_preview
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(970, 655);
             this.Controls.Add(this.crystalReportViewer1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.Name = "print_tairyu_zaiko_print";
+            this.Name = "print_preview";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "滞留在庫リスト印刷";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.print_tairyu_zaiko_print_FormClosing);
-            this.Load += new System.EventHandler(this.print_tairyu_zaiko_print_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.print_preview_FormClosing);
+            this.Load += new System.EventHandler(this.print_preview_Load);
             this.ResumeLayout(false);
 
         }
