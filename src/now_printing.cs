@@ -11,8 +11,6 @@ namespace TanaKanri2014
         public now_printing()
         {
             InitializeComponent();
-            // 印刷要求の処理では別スレッドから Invoke されるため、作成したスレッドでハンドルを作っておく
-            CreateHandle();
         }
     }
 }
