@@ -9,11 +9,19 @@ namespace TanaKanri2014.Tests
         [Fact]
         public void kidou_suruto_taikenban_no_menu_ga_hiraku()
         {
+            // 共有フォルダの割り当てと、前回のレシートプリンタ（この機械にはない）
+            Properties.Settings.Default.Kyoyu_DRIVE = "Y";
+            Properties.Settings.Default.KyoyuStr = "net use Y: \\\\192.0.2.10\\share";
+            Properties.Settings.Default.Receipt_Printer = "EPSON TM-T90";
+            sql("INSERT INTO m_code VALUES ('102', '001', 'EPSON TM-T90')");
             menu m = null;
             List<string> messages = kotaeru(() => m = hiraku(new menu()), ok);
 
             Assert.Equal("総合メニュー（体験版モード）", m.Text);
             Assert.Equal(new[] { "ライセンス登録されるまでは、体験版モードとなります。\n　　　（残り29回　フル機能でご利用できます。）" }, messages);
+            Assert.True(System.IO.Directory.Exists("Y:\\"));
+            Assert.Equal(0, select("SELECT * FROM m_code WHERE bunrui = '102'").Rows.Count);
+            Assert.Equal("", Properties.Settings.Default.Receipt_Printer);
             Assert.True(seigyo<Panel>(m, "pan_yunyu_schedule").Visible);
             Assert.False(seigyo<Panel>(m, "pan_data_kanri").Visible);
             click(m, "btn_print");
