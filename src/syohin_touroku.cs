@@ -199,33 +199,32 @@ namespace TanaKanri2014
             {
                 conn.Open();
 
-                //登録済みの商品か確認
-                DataSet ds = new DataSet();
-                using (SqlCeDataAdapter da = new SqlCeDataAdapter("SELECT syohin_cd FROM m_syohin WHERE syohin_cd = @syohin_cd", conn))
-                {
-                    da.SelectCommand.Parameters.AddWithValue("@syohin_cd", txt_syohin_cd.Text.Trim());
-                    da.Fill(ds);
-                }
-
                 SqlCeCommand cmd = conn.CreateCommand();
-                if (ds.Tables[0].Rows.Count > 0)
+                cmd.Parameters.AddWithValue("@syohin_cd", txt_syohin_cd.Text.Trim());
+                cmd.Parameters.AddWithValue("@jan_cd", txt_jan_cd.Text.Trim());
+                cmd.Parameters.AddWithValue("@syohin_name", txt_syohin_name.Text.Trim());
+                cmd.Parameters.AddWithValue("@group_cd", ((public_class.MyComboBoxItem)cmb_group.SelectedItem).Id);
+                cmd.Parameters.AddWithValue("@nisugata_cd", ((public_class.MyComboBoxItem)cmb_nisugata.SelectedItem).Id);
+                cmd.Parameters.AddWithValue("@zaiko_suryou", sql_param(txt_zaiko_suryou.Text));
+                cmd.Parameters.AddWithValue("@genka", sql_param(txt_genka.Text));
+                cmd.Parameters.AddWithValue("@tekisei_zaiko_suryou", sql_param(txt_tekisei_zaiko_suryou.Text));
+                cmd.Parameters.AddWithValue("@hiduke", DateTime.Now);
+
+                //登録済みの商品なら変更（データ更新日を記録）
+                cmd.CommandText = "UPDATE m_syohin SET\r\n" +
+                                  "jan_cd = @jan_cd,\r\n" +
+                                  "syohin_name = @syohin_name,\r\n" +
+                                  "group_cd = @group_cd,\r\n" +
+                                  "nisugata_cd = @nisugata_cd,\r\n" +
+                                  "zaiko_suryou = @zaiko_suryou,\r\n" +
+                                  "genka = @genka,\r\n" +
+                                  "tekisei_zaiko_suryou = @tekisei_zaiko_suryou,\r\n" +
+                                  "data_koushin_bi = @hiduke\r\n" +
+                                  "WHERE\r\n" +
+                                  "syohin_cd = @syohin_cd\r\n";
+                if (cmd.ExecuteNonQuery() == 0)
                 {
-                    //変更（データ更新日を記録）
-                    cmd.CommandText = "UPDATE m_syohin SET\r\n" +
-                                      "jan_cd = @jan_cd,\r\n" +
-                                      "syohin_name = @syohin_name,\r\n" +
-                                      "group_cd = @group_cd,\r\n" +
-                                      "nisugata_cd = @nisugata_cd,\r\n" +
-                                      "zaiko_suryou = @zaiko_suryou,\r\n" +
-                                      "genka = @genka,\r\n" +
-                                      "tekisei_zaiko_suryou = @tekisei_zaiko_suryou,\r\n" +
-                                      "data_koushin_bi = @hiduke\r\n" +
-                                      "WHERE\r\n" +
-                                      "syohin_cd = @syohin_cd\r\n";
-                }
-                else
-                {
-                    //追加（データ作成日を記録）
+                    //未登録の商品なら追加（データ作成日を記録）
                     cmd.CommandText = "INSERT INTO m_syohin (\r\n" +
                                       "syohin_cd,\r\n" +
                                       "jan_cd,\r\n" +
@@ -247,17 +246,8 @@ namespace TanaKanri2014
                                       "@tekisei_zaiko_suryou,\r\n" +
                                       "@hiduke\r\n" +
                                       ")";
+                    cmd.ExecuteNonQuery();
                 }
-                cmd.Parameters.AddWithValue("@syohin_cd", txt_syohin_cd.Text.Trim());
-                cmd.Parameters.AddWithValue("@jan_cd", txt_jan_cd.Text.Trim());
-                cmd.Parameters.AddWithValue("@syohin_name", txt_syohin_name.Text.Trim());
-                cmd.Parameters.AddWithValue("@group_cd", ((public_class.MyComboBoxItem)cmb_group.SelectedItem).Id);
-                cmd.Parameters.AddWithValue("@nisugata_cd", ((public_class.MyComboBoxItem)cmb_nisugata.SelectedItem).Id);
-                cmd.Parameters.AddWithValue("@zaiko_suryou", sql_param(txt_zaiko_suryou.Text));
-                cmd.Parameters.AddWithValue("@genka", sql_param(txt_genka.Text));
-                cmd.Parameters.AddWithValue("@tekisei_zaiko_suryou", sql_param(txt_tekisei_zaiko_suryou.Text));
-                cmd.Parameters.AddWithValue("@hiduke", DateTime.Now);
-                cmd.ExecuteNonQuery();
 
                 ret = true;
             }
