@@ -50,7 +50,7 @@ namespace TanaKanri2014.Tests
             {
                 Directory.Delete(work_dir, true);
             }
-            typeof(menu).Assembly.GetType("TanaKanri2014.Program").GetMethod("kidou_junbi").Invoke(null, null);
+            Program.kidou_junbi();
         }
 
         // Program が作る作業フォルダ
