@@ -28,7 +28,6 @@ namespace TanaKanri2014
             // 作業フォルダ（menu.cs、android_output.cs と同じ ApplicationData\EVNENIA.JP\棚卸管理システム）
             string work_dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "EVNENIA.JP", "棚卸管理システム");
             Directory.CreateDirectory(work_dir);
-            AppDomain.CurrentDomain.SetData("DataDirectory", work_dir);
 
             // バーコードとＱＲコードの印刷用画像の保存先
             string image_dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TanaKanri2014");

@@ -35,7 +35,6 @@ namespace TanaKanri2014
             this.lbl_tekisei_zaiko_suryou = new System.Windows.Forms.Label();
             this.txt_tekisei_zaiko_suryou = new System.Windows.Forms.TextBox();
             this.btn_kensaku = new System.Windows.Forms.Button();
-            this.btn_delete = new System.Windows.Forms.Button();
             this.btn_ok = new System.Windows.Forms.Button();
             this.btn_cancel = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.pic_title)).BeginInit();
@@ -195,16 +194,6 @@ namespace TanaKanri2014
             this.btn_kensaku.UseVisualStyleBackColor = true;
             this.btn_kensaku.Click += new System.EventHandler(this.btn_kensaku_Click);
             // 
-            // btn_delete
-            // 
-            this.btn_delete.Location = new System.Drawing.Point(330, 400);
-            this.btn_delete.Name = "btn_delete";
-            this.btn_delete.Size = new System.Drawing.Size(75, 23);
-            this.btn_delete.TabIndex = 18;
-            this.btn_delete.Text = "削除";
-            this.btn_delete.UseVisualStyleBackColor = true;
-            this.btn_delete.Click += new System.EventHandler(this.btn_delete_Click);
-            // 
             // btn_ok
             // 
             this.btn_ok.Location = new System.Drawing.Point(430, 400);
@@ -247,7 +236,6 @@ namespace TanaKanri2014
             this.Controls.Add(this.txt_tekisei_zaiko_suryou);
             this.Controls.Add(this.lbl_tekisei_zaiko_suryou);
             this.Controls.Add(this.btn_kensaku);
-            this.Controls.Add(this.btn_delete);
             this.Controls.Add(this.btn_ok);
             this.Controls.Add(this.btn_cancel);
             this.Controls.Add(this.lab_title);
@@ -284,7 +272,6 @@ namespace TanaKanri2014
         private System.Windows.Forms.Label lbl_tekisei_zaiko_suryou;
         private System.Windows.Forms.TextBox txt_tekisei_zaiko_suryou;
         private System.Windows.Forms.Button btn_kensaku;
-        private System.Windows.Forms.Button btn_delete;
         private System.Windows.Forms.Button btn_ok;
         private System.Windows.Forms.Button btn_cancel;
     }

@@ -81,49 +81,6 @@ namespace TanaKanri2014
         }
 
         /// <summary>
-        /// 削除ボタンクリック
-        /// </summary>
-        private void btn_delete_Click(object sender, EventArgs e)
-        {
-            if (string.IsNullOrEmpty(txt_syohin_cd.Text.Trim()))
-            {
-                nyuryoku_error(txt_syohin_cd, "商品コードなし");
-                return;
-            }
-            if (MessageBox.Show(this, "商品在庫データを削除します。\r\nよろしいですか？", "確認", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
-            {
-                return;
-            }
-            Cursor.Current = Cursors.WaitCursor;
-            SqlCeConnection conn = new SqlCeConnection(ConnStr_Class.get_conn_string());
-            try
-            {
-                conn.Open();
-                SqlCeCommand cmd = conn.CreateCommand();
-                cmd.CommandText = "DELETE FROM m_syohin WHERE syohin_cd = @syohin_cd";
-                cmd.Parameters.AddWithValue("@syohin_cd", txt_syohin_cd.Text.Trim());
-                if (cmd.ExecuteNonQuery() == 0)
-                {
-                    MessageBox.Show(this, "商品が登録されていません。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                }
-                else
-                {
-                    MessageBox.Show(this, "商品在庫データを削除しました。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-            finally
-            {
-                conn.Close();
-                conn.Dispose();
-            }
-            Cursor.Current = Cursors.Default;
-        }
-
-        /// <summary>
         /// 入力チェック（必須項目と不正な値は、商品在庫データのＣＳＶ入力と同じ）
         /// </summary>
         private bool Nyuryoku_Check()

@@ -41,7 +41,6 @@ namespace TanaKanri2014
             this.lbl_meisyo = new System.Windows.Forms.Label();
             this.txt_meisyo = new System.Windows.Forms.TextBox();
             this.btn_code_touroku = new System.Windows.Forms.Button();
-            this.btn_code_sakujo = new System.Windows.Forms.Button();
             this.lbl_printer = new System.Windows.Forms.Label();
             this.cmb_printer = new System.Windows.Forms.ComboBox();
             this.lbl_paper_width = new System.Windows.Forms.Label();
@@ -95,7 +94,6 @@ namespace TanaKanri2014
             this.tab_code_meisyou.Controls.Add(this.lbl_meisyo);
             this.tab_code_meisyou.Controls.Add(this.txt_meisyo);
             this.tab_code_meisyou.Controls.Add(this.btn_code_touroku);
-            this.tab_code_meisyou.Controls.Add(this.btn_code_sakujo);
             this.tab_code_meisyou.Location = new System.Drawing.Point(4, 22);
             this.tab_code_meisyou.Name = "tab_code_meisyou";
             this.tab_code_meisyou.Size = new System.Drawing.Size(575, 264);
@@ -291,16 +289,6 @@ namespace TanaKanri2014
             this.btn_code_touroku.UseVisualStyleBackColor = true;
             this.btn_code_touroku.Click += new System.EventHandler(this.btn_code_touroku_Click);
             // 
-            // btn_code_sakujo
-            // 
-            this.btn_code_sakujo.Location = new System.Drawing.Point(480, 130);
-            this.btn_code_sakujo.Name = "btn_code_sakujo";
-            this.btn_code_sakujo.Size = new System.Drawing.Size(75, 23);
-            this.btn_code_sakujo.TabIndex = 21;
-            this.btn_code_sakujo.Text = "削除";
-            this.btn_code_sakujo.UseVisualStyleBackColor = true;
-            this.btn_code_sakujo.Click += new System.EventHandler(this.btn_code_sakujo_Click);
-            // 
             // lbl_printer
             // 
             this.lbl_printer.AutoSize = true;
@@ -401,7 +389,6 @@ namespace TanaKanri2014
         private System.Windows.Forms.Label lbl_meisyo;
         private System.Windows.Forms.TextBox txt_meisyo;
         private System.Windows.Forms.Button btn_code_touroku;
-        private System.Windows.Forms.Button btn_code_sakujo;
         private System.Windows.Forms.Label lbl_printer;
         private System.Windows.Forms.ComboBox cmb_printer;
         private System.Windows.Forms.Label lbl_paper_width;

@@ -136,24 +136,6 @@ namespace TanaKanri2014
         }
 
         /// <summary>
-        /// コード名称の削除
-        /// </summary>
-        private void btn_code_sakujo_Click(object sender, EventArgs e)
-        {
-            if (string.IsNullOrEmpty(txt_code.Text.Trim()))
-            {
-                MessageBox.Show(this, "コードが入力されていません。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                txt_code.Focus();
-                return;
-            }
-            if (MessageBox.Show(this, "コード " + txt_code.Text.Trim() + " を削除します。\r\nよろしいですか？", "確認", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
-            {
-                return;
-            }
-            code_koushin("DELETE FROM m_code WHERE bunrui = @bunrui AND code = @code", null);
-        }
-
-        /// <summary>
         /// m_code を更新して一覧を表示し直す。sql で1行も変わらなければ sql_nashi を実行する
         /// </summary>
         private void code_koushin(string sql, string sql_nashi)
@@ -167,7 +149,7 @@ namespace TanaKanri2014
                 cmd.Parameters.AddWithValue("@bunrui", ((public_class.MyComboBoxItem)cmb_bunrui.SelectedItem).Id);
                 cmd.Parameters.AddWithValue("@code", txt_code.Text.Trim());
                 cmd.Parameters.AddWithValue("@meisyo", txt_meisyo.Text.Trim());
-                if (cmd.ExecuteNonQuery() == 0 && sql_nashi != null)
+                if (cmd.ExecuteNonQuery() == 0)
                 {
                     cmd.CommandText = sql_nashi;
                     cmd.ExecuteNonQuery();

@@ -55,10 +55,6 @@ namespace TanaKanri2014.Tests
             Assert.Equal("12.50", seigyo<TextBox>(form, "txt_zaiko_suryou").Text);
             Assert.Equal("雑貨", seigyo<ComboBox>(form, "cmb_group").Text);
             Assert.Equal("箱", seigyo<ComboBox>(form, "cmb_nisugata").Text);
-
-            // 表示中の商品を削除する
-            Assert.Equal("商品在庫データを削除しました。", kotaeru(() => click(form, "btn_delete"), ok, ok)[1]);
-            Assert.Equal(0, select("SELECT * FROM m_syohin").Rows.Count);
             form.Close();
         }
 
