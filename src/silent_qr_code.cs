@@ -432,7 +432,7 @@ namespace TanaKanri2014
                     string naiyou = "";
                     string picture_file_path = pDs.Tables[0].Rows[i]["ＱＲコード画像パス"].ToString();
                     //商品コード,商品名,グループ名
-                    switch (Properties.Settings.Default.qr_code_print_naiyou)
+                    switch (pDs.Tables[0].Rows[i]["表示内容"].ToString())
                     {
                         case "1":
                             naiyou = pDs.Tables[0].Rows[i]["商品コード"].ToString() + ","

@@ -133,15 +133,21 @@ namespace TanaKanri2014.Tests
             syohin("0002", "4900000000028", "みかん", "001", 3, 20);
             syohin("0003", "4900000000035", "ほうき", "002", 5, 20);
             Properties.Settings.Default.Receipt_Printer = "EPSON TM-T90";
+            // 画面で最後に選んだ表示内容とは別の内容を端末が要求する
+            Properties.Settings.Default.qr_code_print_naiyou = "3";
             List<string> messages = new List<string>();
             string output = youkyu_shori("tanmatsu1_qr_print_youkyu.txt",
-                new[] { "[Group]:001", "[Gsub]:食品", "[Syohin]:2,0002,0009", "[Print]:1" }, messages);
+                new[] { "[Group]:001", "[Gsub]:食品", "[Syohin]:2,0002,0009", "[Print]:2" }, messages);
 
             Assert.Empty(messages);
             string[] gyou = output.TrimEnd().Split('\n');
             Assert.Equal(new[] { "[CR_qr_code] EPSON TM-T90" }, new[] { gyou[0] });
             Assert.Equal(2, gyou.Length);
             Assert.StartsWith("1\t0002\t4900000000028\tみかん\t食品\t", gyou[1]);
+            // ＱＲコードの中身はラベルの表示内容（要求のパターン 2）と同じ
+            string[] retsu = gyou[1].Split('\t');
+            Assert.Equal("2", retsu[15]);
+            Assert.Equal("0002,みかん,食品", LabelTest.yomu(retsu[14]));
         }
 
         [Fact]

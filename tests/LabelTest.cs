@@ -22,7 +22,7 @@ namespace TanaKanri2014.Tests
             Properties.Settings.Default.Paper_Width = "８０mm幅ロール紙";
         }
 
-        private static string yomu(string image_path)
+        internal static string yomu(string image_path)
         {
             using (Bitmap image = new Bitmap(image_path))
             {
