@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
@@ -512,6 +513,7 @@ namespace TanaKanri2014
             tr = conn.BeginTransaction();                               //トランザクション開始
             SqlCeCommand cmd = conn.CreateCommand();                    //接続からコマンドを作成
             cmd.Transaction = tr;                                       //cmdに実行トランザクションを割り当てる
+            List<int> saiban_gyou = new List<int>();                    //この確定で番号を振った行
             try
             {
                 //保存を実行
@@ -525,6 +527,7 @@ namespace TanaKanri2014
                         {
                             //入荷番号を設定
                             dgv_ichiran.Rows[i].Cells["番号"].Value = no;
+                            saiban_gyou.Add(i);
 
                             cmd.CommandText = "INSERT INTO t_nyuka (\r\n" +
                                                     "no,\r\n" +
@@ -571,6 +574,8 @@ namespace TanaKanri2014
             {
                 // Any failing row rolls back every insert and update made in this call.
                 tr.Rollback();
+                //番号を振った行を未保存に戻す
+                foreach (int i in saiban_gyou) dgv_ichiran.Rows[i].Cells["番号"].Value = DBNull.Value;
                 MessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally

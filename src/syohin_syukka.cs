@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlServerCe;
@@ -562,6 +563,8 @@ namespace TanaKanri2014
             //コマンドにトランザクションをかませる
             cm1.Transaction = cms;
 
+            //この確定で番号を振った行
+            List<int> saiban_gyou = new List<int>();
             try
             {
                 //出荷のレコードを挿入
@@ -575,6 +578,7 @@ namespace TanaKanri2014
                         {
                             //取得したnoから入力するよう入力してもらう
                             dgv_ichiran.Rows[i].Cells["番号"].Value = new_no000;
+                            saiban_gyou.Add(i);
 
                             cm1.CommandText = "INSERT INTO t_syukka (\r\n" +
                                                    "no,\r\n" +
@@ -628,6 +632,8 @@ namespace TanaKanri2014
             catch (Exception ex)
             {
                 cms.Rollback();
+                //番号を振った行を未保存に戻す
+                foreach (int i in saiban_gyou) dgv_ichiran.Rows[i].Cells["番号"].Value = DBNull.Value;
                 MessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
@@ -505,6 +506,8 @@ namespace TanaKanri2014
                 sqlCommand = sqlCeConnection1.CreateCommand();
                 sqlCommand.Transaction = transaction;
 
+                //この確定で番号を振った行
+                List<int> saiban_gyou = new List<int>();
                 try
                 {
                     if (dgv_ichiran.RowCount >= 1)
@@ -520,6 +523,7 @@ namespace TanaKanri2014
                                 // confirm. Numbers count up from the MAX(no)+1 read earlier, one
                                 // per inserted row.
                                 dgv_ichiran.Rows[i].Cells["番号"].Value = no;
+                                saiban_gyou.Add(i);
 
                                 sqlCommand.Parameters.Clear();
                                 sqlCommand.CommandText = "INSERT INTO t_tanaoroshi (" + "\r\n";
@@ -595,6 +599,8 @@ namespace TanaKanri2014
                 catch (Exception ex)                                //エラーが発生したら
                 {
                     transaction.Rollback();                         //トランザクションをロールバックする
+                    //番号を振った行を未保存に戻す
+                    foreach (int i in saiban_gyou) dgv_ichiran.Rows[i].Cells["番号"].Value = DBNull.Value;
 
                     //トランザクション失敗メッセージを出す
                     System.Windows.Forms.MessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);

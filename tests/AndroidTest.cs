@@ -44,7 +44,12 @@ namespace TanaKanri2014.Tests
             Assert.Equal("0002", dgv.Rows[1].Cells["商品コード"].Value);
             Assert.Equal("5", dgv.Rows[1].Cells["棚卸数量"].Value);
 
+            // 全角の数量で失敗した確定は何も書かず、直した確定で全行を書く
             dgv.Rows[0].Cells["棚卸数量"].Value = "8";
+            dgv.Rows[1].Cells["棚卸数量"].Value = "５";
+            messages = kotaeru(() => click(form, "btn_ok"), ok, ok);
+            Assert.Equal("棚卸をキャンセルしました。", messages[1]);
+            dgv.Rows[1].Cells["棚卸数量"].Value = "5";
             messages = kotaeru(() => click(form, "btn_ok"), ok);
             Assert.Equal(new[] { "棚卸を確定しました。" }, messages);
             DataTable tana = select("SELECT no, syohin_cd, tanaoroshi_suryou FROM t_tanaoroshi ORDER BY no");

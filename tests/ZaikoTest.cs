@@ -24,7 +24,12 @@ namespace TanaKanri2014.Tests
             List<string> messages = kotaeru(() => click(form, "btn_ok"), ok);
             Assert.Equal(new[] { "入荷数量が入力されていない行が存在します。" }, messages);
 
+            // 全角の数量で失敗した確定は何も書かず、直した確定で全行を書く
             dgv.Rows[0].Cells["入荷数量"].Value = "5";
+            dgv.Rows[1].Cells["入荷数量"].Value = "２";
+            messages = kotaeru(() => click(form, "btn_ok"), ok, ok);
+            Assert.Equal("入荷をキャンセルしました。", messages[1]);
+            Assert.Equal(0, select("SELECT * FROM t_nyuka").Rows.Count);
             dgv.Rows[1].Cells["入荷数量"].Value = "2";
             messages = kotaeru(() => click(form, "btn_ok"), ok);
             Assert.Equal(new[] { "入荷を確定しました。" }, messages);
@@ -58,10 +63,15 @@ namespace TanaKanri2014.Tests
             Assert.Equal(2, dgv.RowCount);
             Assert.Equal("みかん", dgv.Rows[1].Cells["商品名"].Value);
 
+            // 全角の数量で失敗した確定は何も書かず、直した確定で全行を書く
             dgv.Rows[0].Cells["出荷数量"].Value = "4";
+            dgv.Rows[1].Cells["出荷数量"].Value = "３";
+            messages = kotaeru(() => click(form, "btn_ok"), ok, ok);
+            Assert.Equal("出荷をキャンセルしました。", messages[1]);
             dgv.Rows[1].Cells["出荷数量"].Value = "3";
             messages = kotaeru(() => click(form, "btn_ok"), ok);
             Assert.Equal(new[] { "出荷を確定しました。" }, messages);
+            Assert.Equal(2, select("SELECT * FROM t_syukka").Rows.Count);
             DataTable zaiko = select("SELECT zaiko_suryou FROM m_syohin ORDER BY syohin_cd");
             Assert.Equal(6m, zaiko.Rows[0][0]);
             Assert.Equal(0m, zaiko.Rows[1][0]);
