@@ -93,14 +93,14 @@ namespace TanaKanri2014
                              "CONVERT(NVARCHAR(30), w_zaiko_tanaoroshi_list.saisyu_zaiko_hendou_bi, 111) as 最終在庫変動日,\r\n" +
                              "CONVERT(NVARCHAR(30), w_zaiko_tanaoroshi_list.tanaoroshi_bi, 111) as 棚卸日,\r\n" +
                              "replace(w_zaiko_tanaoroshi_list.genka * w_zaiko_tanaoroshi_list.zaiko_suryou, '.0000','') as 在庫資産金額,\r\n" +
-                             "replace(-(1.00 - w_zaiko_tanaoroshi_list.zaiko_suryou / w_zaiko_tanaoroshi_list.tekisei_zaiko_suryou) * 100, '.000000000','.0') as 在庫過剰率,\r\n" +
+                             "replace(-(1.00 - w_zaiko_tanaoroshi_list.zaiko_suryou / NULLIF(w_zaiko_tanaoroshi_list.tekisei_zaiko_suryou, 0)) * 100, '.000000000','.0') as 在庫過剰率,\r\n" +
                              "DATEDIFF(day, w_zaiko_tanaoroshi_list.saisyu_zaiko_hendou_bi, GETDATE()) as 在庫滞留日数,\r\n" +
                              "w_zaiko_tanaoroshi_list.data_sakusei_bi as データ作成日,\r\n" +
                              "w_zaiko_tanaoroshi_list.data_koushin_bi as データ更新日\r\n" +
                              "FROM w_zaiko_tanaoroshi_list\r\n" +
-                             "LEFT OUTER JOIN m_code ON w_zaiko_tanaoroshi_list.nisugata_cd = m_code.code\r\n" +
-                             "LEFT OUTER JOIN m_code AS m_code_1 ON w_zaiko_tanaoroshi_list.group_cd = m_code_1.code\r\n" +
-                             "WHERE (m_code.bunrui = N'101') AND (m_code_1.bunrui = N'100')\r\n" +
+                             "LEFT OUTER JOIN m_code ON w_zaiko_tanaoroshi_list.nisugata_cd = m_code.code AND m_code.bunrui = N'101'\r\n" +
+                             "LEFT OUTER JOIN m_code AS m_code_1 ON w_zaiko_tanaoroshi_list.group_cd = m_code_1.code AND m_code_1.bunrui = N'100'\r\n" +
+                             "WHERE 1 = 1\r\n" +
                              "ORDER BY w_zaiko_tanaoroshi_list.no\r\n";
 
                 using (SqlCeDataAdapter da = new SqlCeDataAdapter(sql, conn_ce))
@@ -108,8 +108,8 @@ namespace TanaKanri2014
                     da.Fill(ds);
                 }
 
-                // An empty result means no item passed the code-master filter. The work table is
-                // left filled in that case.
+                // An empty result means there is no product. The work table is left filled in that
+                // case.
                 if (!(ds.Tables[0].Rows.Count > 0))
                 {
                     MessageBox.Show(this, "対象データが見つかりませんでした。", "確認",

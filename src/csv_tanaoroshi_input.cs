@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using Microsoft.VisualBasic.FileIO;
 
 namespace TanaKanri2014
@@ -70,13 +71,25 @@ namespace TanaKanri2014
 
             // Every line is buffered, header included, before anything is validated. readData[0]
             // is assumed to be the header.
-            while (!tfp.EndOfData)
+            try
             {
-                string[] fields = tfp.ReadFields();
-                readData.Add(fields);
+                while (!tfp.EndOfData)
+                {
+                    string[] fields = tfp.ReadFields();
+                    readData.Add(fields);
+                }
             }
-            //後始末
-            tfp.Close();
+            catch (Exception ex)
+            {
+                // 読めない行（閉じていない「"」など）
+                MessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            finally
+            {
+                //後始末
+                tfp.Close();
+            }
 
             //グループ、内容量の一覧をＤＢから取得
             // SqlCeコネクションのインスタンス生成~SqlCeコネクションの接続文字列設定
@@ -126,13 +139,12 @@ namespace TanaKanri2014
             }
 
             //フォーマットチェック
-            field = (string[])readData[0];
+            field = readData.Count > 0 ? (string[])readData[0] : new string[0];
 
             // Only the header row is checked here, and only its first 16 names, in this fixed
             // order. Extra columns after them are accepted. A header with fewer than 16 fields, or
-            // an empty file (readData[0] does not exist), throws before the message box and is not
-            // caught.
-            if (field[0] != "データ番号" || field[1] != "商品コード" || field[2] != "ＪＡＮコード" || field[3] != "商品名" || field[4] != "グループ名" || field[5] != "荷姿"
+            // an empty file, gets the same message.
+            if (field.Length < 16 || field[0] != "データ番号" || field[1] != "商品コード" || field[2] != "ＪＡＮコード" || field[3] != "商品名" || field[4] != "グループ名" || field[5] != "荷姿"
                 || field[6] != "在庫数量" || field[7] != "原価" || field[8] != "適正在庫数量" || field[9] != "最終在庫変動日" || field[10] != "棚卸日" || field[11] != "在庫資産金額"
                 || field[12] != "在庫過剰率" || field[13] != "在庫滞留日数" || field[14] != "データ作成日" || field[15] != "データ更新日")
             {
@@ -175,13 +187,12 @@ namespace TanaKanri2014
                     dr[3] = field[3].Trim();
                     dr[4] = field[4].Trim();
                     dr[5] = field[5].Trim();
-                    // Only the literal ".00" is removed, so "12.00" becomes "12". "12.50" is kept
-                    // as it is, and so is "1.005", whose text contains ".00" and becomes "15". The
-                    // in-range and numeric checks further down run on the raw field, not on this
-                    // shortened value.
-                    dr[6] = field[6].Trim().Replace(".00", "");
-                    dr[7] = field[7].Trim().Replace(".00", "");
-                    dr[8] = field[8].Trim().Replace(".00", "");
+                    // Only a trailing ".00" is removed, so "12.00" becomes "12". "12.50" and "1.005"
+                    // are kept as they are. The in-range and numeric checks further down run on the
+                    // raw field, not on this shortened value.
+                    dr[6] = Regex.Replace(field[6].Trim(), @"\.00$", "");
+                    dr[7] = Regex.Replace(field[7].Trim(), @"\.00$", "");
+                    dr[8] = Regex.Replace(field[8].Trim(), @"\.00$", "");
                     dr[9] = field[9].Trim();
                     dr[10] = field[10].Trim();
                     dr[11] = field[11].Trim();
@@ -351,10 +362,9 @@ namespace TanaKanri2014
             dgv_ichiran.DataSource = dt;
 
 
-            // Because err_flg is reset at the start of each row, a file whose only bad row is not
-            // the last one still ends with the completion message. The error count label is the
-            // accurate figure.
-            if (err_flg)
+            // err_flg is reset at the start of each row, so the error count decides the message
+            // as well.
+            if (err_flg || i3 > 0)
             {
                 MessageBox.Show(this, "商品在庫データの取り込みでエラーが発生しました。\r\n次画面でエラーの内容を確認してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

@@ -478,14 +478,14 @@ namespace TanaKanri2014
 "CONVERT(NVARCHAR(30), w_zaiko_tanaoroshi_list.saisyu_zaiko_hendou_bi, 111) as 最終在庫変動日,\r\n" +
 "CONVERT(NVARCHAR(30), w_zaiko_tanaoroshi_list.tanaoroshi_bi, 111) as 棚卸日,\r\n" +
 "replace(w_zaiko_tanaoroshi_list.genka * w_zaiko_tanaoroshi_list.zaiko_suryou, '.0000','') as 在庫資産金額,\r\n" +
-"replace(-(1.00 - w_zaiko_tanaoroshi_list.zaiko_suryou / w_zaiko_tanaoroshi_list.tekisei_zaiko_suryou) * 100, '.000000000','.0') as 在庫過剰率,\r\n" +
+"replace(-(1.00 - w_zaiko_tanaoroshi_list.zaiko_suryou / NULLIF(w_zaiko_tanaoroshi_list.tekisei_zaiko_suryou, 0)) * 100, '.000000000','.0') as 在庫過剰率,\r\n" +
 "DATEDIFF(day, w_zaiko_tanaoroshi_list.saisyu_zaiko_hendou_bi, GETDATE()) as 在庫滞留日数,\r\n" +
 "w_zaiko_tanaoroshi_list.data_sakusei_bi as データ作成日,\r\n" +
 "w_zaiko_tanaoroshi_list.data_koushin_bi as データ更新日\r\n" +
 "FROM w_zaiko_tanaoroshi_list\r\n" +
-"LEFT OUTER JOIN m_code ON w_zaiko_tanaoroshi_list.nisugata_cd = m_code.code\r\n" +
-"LEFT OUTER JOIN m_code AS m_code_1 ON w_zaiko_tanaoroshi_list.group_cd = m_code_1.code\r\n" +
-"WHERE (m_code.bunrui = N'101') AND (m_code_1.bunrui = N'100')\r\n" +
+"LEFT OUTER JOIN m_code ON w_zaiko_tanaoroshi_list.nisugata_cd = m_code.code AND m_code.bunrui = N'101'\r\n" +
+"LEFT OUTER JOIN m_code AS m_code_1 ON w_zaiko_tanaoroshi_list.group_cd = m_code_1.code AND m_code_1.bunrui = N'100'\r\n" +
+"WHERE 1 = 1\r\n" +
 select_syohin_join +
 "ORDER BY w_zaiko_tanaoroshi_list.no\r\n";
 
@@ -1006,6 +1006,7 @@ select_syohin_join +
         private bool csv_out(DataTable dt, string csvPath)
         {
             bool result = false;
+            StreamWriter sr = null;
 
             try
             {
@@ -1026,7 +1027,7 @@ select_syohin_join +
                 }
 
                 //StreamWriterを作成
-                StreamWriter sr = new StreamWriter(csvPath, false, enc);
+                sr = new StreamWriter(csvPath, false, enc);
 
                 //1行目に列の見出し
                 int fieldCount = dt.Columns.Count;
@@ -1190,8 +1191,6 @@ select_syohin_join +
                     }
                 }
 
-                // The writer is closed only on success; if a write fails, the exception skips this
-                // and the file handle stays open until the writer is finalized.
                 sr.Close();
 
                 result = true;
@@ -1199,6 +1198,14 @@ select_syohin_join +
             catch (Exception ex)
             {
                 MessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                // 書き込みに失敗したときもファイルを閉じる
+                if (sr != null)
+                {
+                    sr.Close();
+                }
             }
 
             return result;

@@ -664,8 +664,11 @@ namespace TanaKanri2014
 			}
 			catch (Exception ex)
 			{
-				// This handler runs off the UI thread, so the box is shown from the timer thread.
-				MessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				// This handler runs off the UI thread: the box is shown on the UI thread, and the
+				// timer waits until it is closed, so a lasting error shows one box at a time.
+				timer.Change(Timeout.Infinite, Timeout.Infinite);
+				this.Invoke((MethodInvoker)delegate { MessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error); });
+				timer.Change(1000, 1000);
 			}
 		}
 

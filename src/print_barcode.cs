@@ -285,11 +285,10 @@ namespace TanaKanri2014
                 // the preview form can read it from the DataSet.
                 str_sql = str_sql + "\r\n" + sql_atai(TanaKanri2014.Properties.Settings.Default.barcode_print_naiyou, 1) + " as 表示内容";
                 str_sql = str_sql + "\r\n" + "FROM w_barcode_list";
-                str_sql = str_sql + "\r\n" + "LEFT OUTER JOIN m_code ON w_barcode_list.nisugata_cd = m_code.code";
-                str_sql = str_sql + "\r\n" + "LEFT OUTER JOIN m_code AS m_code_1 ON w_barcode_list.group_cd = m_code_1.code";
-                // These WHERE conditions on the joined tables drop rows whose packing or group
-                // code has no match. The LEFT joins therefore act like inner joins.
-                str_sql = str_sql + "\r\n" + "WHERE (m_code.bunrui = N'101') AND (m_code_1.bunrui = N'100')";
+                str_sql = str_sql + "\r\n" + "LEFT OUTER JOIN m_code ON w_barcode_list.nisugata_cd = m_code.code AND m_code.bunrui = N'101'";
+                str_sql = str_sql + "\r\n" + "LEFT OUTER JOIN m_code AS m_code_1 ON w_barcode_list.group_cd = m_code_1.code AND m_code_1.bunrui = N'100'";
+                // 荷姿・グループの分類は結合の条件にあるので、コードのない商品も残る
+                str_sql = str_sql + "\r\n" + "WHERE 1 = 1";
                 // The group filter starts with "AND", so it only works after the fixed WHERE line
                 // above.
                 str_sql = str_sql + "\r\n" + sql;

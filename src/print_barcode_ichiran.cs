@@ -345,13 +345,11 @@ namespace TanaKanri2014
                     sql += sql_atai(TanaKanri2014.Properties.Settings.Default.barcode_print_jyunjyo, 1) + " as 表示内容\r\n";
 
                     sql += "FROM w_barcode_list\r\n";
-                    sql += "LEFT OUTER JOIN m_code ON w_barcode_list.nisugata_cd = m_code.code\r\n";
-                    sql += "LEFT OUTER JOIN m_code AS m_code_1 ON w_barcode_list.group_cd = m_code_1.code\r\n";
+                    sql += "LEFT OUTER JOIN m_code ON w_barcode_list.nisugata_cd = m_code.code AND m_code.bunrui = N'101'\r\n";
+                    sql += "LEFT OUTER JOIN m_code AS m_code_1 ON w_barcode_list.group_cd = m_code_1.code AND m_code_1.bunrui = N'100'\r\n";
 
-                    // Filtering on both joined tables' bunrui keeps only rows whose packing code
-                    // matches category 101 and whose group code matches category 100. Work rows
-                    // with no matching master row are dropped.
-                    sql += "WHERE (m_code.bunrui = N'101') AND (m_code_1.bunrui = N'100')\r\n";
+                    // 荷姿・グループの分類は結合の条件にあるので、コードのない商品も残る
+                    sql += "WHERE 1 = 1\r\n";
 
                     // 条件
                     sql += jyouken;

@@ -146,7 +146,7 @@ namespace TanaKanri2014
                     // 100 it gives −(1 − 1.5) × 100 = 50, so a threshold of 30 keeps the row and a
                     // threshold of 60 drops it. The same expression is repeated as the 在庫過剰率
                     // column below, so change both together.
-                    gSQL += "AND -(1.00 - w_zaiko_tanaoroshi_list.zaiko_suryou / w_zaiko_tanaoroshi_list.tekisei_zaiko_suryou) * 100 >= " + this.sql_atai(txt_kijyunchi.Text, 2) + "\r\n";
+                    gSQL += "AND -(1.00 - w_zaiko_tanaoroshi_list.zaiko_suryou / NULLIF(w_zaiko_tanaoroshi_list.tekisei_zaiko_suryou, 0)) * 100 >= " + this.sql_atai(txt_kijyunchi.Text, 2) + "\r\n";
                     taisyouKijyuntiSettei = "在庫数量 が 適正在庫数量 を " + txt_kijyunchi.Text + "％ 上回る時";
                 }
                 else
@@ -171,7 +171,7 @@ namespace TanaKanri2014
                             "w_zaiko_tanaoroshi_list.tekisei_zaiko_suryou as 適正在庫数量,\r\n" +
                             "w_zaiko_tanaoroshi_list.tanaoroshi_bi as 棚卸日,\r\n" +
                             "w_zaiko_tanaoroshi_list.saisyu_zaiko_hendou_bi as 最終在庫変動日,\r\n" +
-                            "-(1.00 - w_zaiko_tanaoroshi_list.zaiko_suryou / w_zaiko_tanaoroshi_list.tekisei_zaiko_suryou) * 100 as 在庫過剰率,\r\n" +
+                            "-(1.00 - w_zaiko_tanaoroshi_list.zaiko_suryou / NULLIF(w_zaiko_tanaoroshi_list.tekisei_zaiko_suryou, 0)) * 100 as 在庫過剰率,\r\n" +
                             "w_zaiko_tanaoroshi_list.data_sakusei_bi as データ作成日,\r\n" +
                             "w_zaiko_tanaoroshi_list.data_koushin_bi as データ更新日,\r\n" +
 
@@ -180,14 +180,14 @@ namespace TanaKanri2014
                            this.sql_atai(taisyouKijyuntiSettei, 1) + " as 過剰在庫と判断する基準\r\n" +
 
                     "FROM w_zaiko_tanaoroshi_list\r\n" +
-                    "LEFT OUTER JOIN m_code ON w_zaiko_tanaoroshi_list.nisugata_cd = m_code.code\r\n" +
-                    "LEFT OUTER JOIN m_code AS m_code_1 ON w_zaiko_tanaoroshi_list.group_cd = m_code_1.code\r\n" +
-                    "WHERE (m_code.bunrui = N'101') AND (m_code_1.bunrui = N'100')\r\n" +
+                    "LEFT OUTER JOIN m_code ON w_zaiko_tanaoroshi_list.nisugata_cd = m_code.code AND m_code.bunrui = N'101'\r\n" +
+                    "LEFT OUTER JOIN m_code AS m_code_1 ON w_zaiko_tanaoroshi_list.group_cd = m_code_1.code AND m_code_1.bunrui = N'100'\r\n" +
+                    "WHERE 1 = 1\r\n" +
                     gSQL +
                     "ORDER BY w_zaiko_tanaoroshi_list.no\r\n";
 
-                // Both m_code joins are restricted by bunrui in WHERE, so a product whose packing
-                // or group code has no matching row is left out.
+                // Both m_code joins are restricted by bunrui in their ON clause, so a product
+                // whose packing or group code has no matching row is kept.
                 using (SqlCeDataAdapter da = new SqlCeDataAdapter(sql, cn))
                 {
                     //DataSetにデータを流し込む

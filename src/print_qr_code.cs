@@ -376,11 +376,10 @@ Properties.Settings.Default.Save();
                 sql += sql_atai(Properties.Settings.Default.qr_code_print_naiyou, 1) + " as 表示内容\r\n";
 
                 sql += "FROM w_qr_code_list\r\n";
-                sql += "LEFT OUTER JOIN m_code ON w_qr_code_list.nisugata_cd = m_code.code\r\n";
-                sql += "LEFT OUTER JOIN m_code AS m_code_1 ON w_qr_code_list.group_cd = m_code_1.code\r\n";
-                // These WHERE conditions on the joined tables drop any item whose packing code or
-                // group code has no match in m_code, even though the joins are outer joins.
-                sql += "WHERE (m_code.bunrui = N'101') AND (m_code_1.bunrui = N'100')\r\n";
+                sql += "LEFT OUTER JOIN m_code ON w_qr_code_list.nisugata_cd = m_code.code AND m_code.bunrui = N'101'\r\n";
+                sql += "LEFT OUTER JOIN m_code AS m_code_1 ON w_qr_code_list.group_cd = m_code_1.code AND m_code_1.bunrui = N'100'\r\n";
+                // 荷姿・グループの分類は結合の条件にあるので、コードのない商品も残る
+                sql += "WHERE 1 = 1\r\n";
 
 
 

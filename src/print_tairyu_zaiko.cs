@@ -772,9 +772,9 @@ namespace TanaKanri2014
                                     sql_atai(tmp_kyori_cd_hani, 1) + " as 商品コードの範囲,\r\n" +
                                     sql_atai(tmp_kijyunchi_syurui, 1) + " as 滞留在庫と判断する基準\r\n" +
                                     "FROM w_zaiko_tanaoroshi_list\r\n" +
-                                    "LEFT OUTER JOIN m_code ON w_zaiko_tanaoroshi_list.nisugata_cd = m_code.code\r\n" +
-                                    "LEFT OUTER JOIN m_code AS m_code_1 ON w_zaiko_tanaoroshi_list.group_cd = m_code_1.code\r\n" +
-                                    "WHERE (m_code.bunrui = N'101') AND (m_code_1.bunrui = N'100')\r\n" +
+                                    "LEFT OUTER JOIN m_code ON w_zaiko_tanaoroshi_list.nisugata_cd = m_code.code AND m_code.bunrui = N'101'\r\n" +
+                                    "LEFT OUTER JOIN m_code AS m_code_1 ON w_zaiko_tanaoroshi_list.group_cd = m_code_1.code AND m_code_1.bunrui = N'100'\r\n" +
+                                    "WHERE 1 = 1\r\n" +
                                     sql_zentai +
                                     "ORDER BY w_zaiko_tanaoroshi_list.no\r\n";
 

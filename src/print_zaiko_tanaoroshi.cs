@@ -162,9 +162,9 @@ sql_atai(sel_group, 1) + " as 対象のグループ,\r\n" +
 sql_atai(sel_syouhin, 1) + " as 商品コードの範囲,\r\n" +
 sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
 "FROM w_zaiko_tanaoroshi_list\r\n" +
-"LEFT OUTER JOIN m_code ON w_zaiko_tanaoroshi_list.nisugata_cd = m_code.code\r\n" +
-"LEFT OUTER JOIN m_code AS m_code_1 ON w_zaiko_tanaoroshi_list.group_cd = m_code_1.code\r\n" +
-"WHERE (m_code.bunrui = N'101') AND (m_code_1.bunrui = N'100')\r\n" + sql +
+"LEFT OUTER JOIN m_code ON w_zaiko_tanaoroshi_list.nisugata_cd = m_code.code AND m_code.bunrui = N'101'\r\n" +
+"LEFT OUTER JOIN m_code AS m_code_1 ON w_zaiko_tanaoroshi_list.group_cd = m_code_1.code AND m_code_1.bunrui = N'100'\r\n" +
+"WHERE 1 = 1\r\n" + sql +
 "ORDER BY w_zaiko_tanaoroshi_list.no\r\n";
 
                     using (SqlCeDataAdapter da = new SqlCeDataAdapter(sql, cn))

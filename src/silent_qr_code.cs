@@ -56,10 +56,9 @@ namespace TanaKanri2014
             //パラメータとして渡された印刷対象と印刷方法（3行目から4行目）を取り出す
             //印刷対象
             string[] tmpList;
-            // Split always returns at least one element, even for an empty group list, so
-            // tmpList.Length is never 0 and the group clause below is always added. An empty entry
-            // becomes the unquoted SQL null through sql_atai.
-            tmpList = al[0].ToString().Replace("[Group]:", "").Split(',');
+            // An empty group list gives no entry, and then no group clause is added below (every
+            // group).
+            tmpList = al[0].ToString().Replace("[Group]:", "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             //印刷方法（4行目）
             string[] hozon;
             hozon = al[3].ToString().Replace("[Print]:", "").Split(',');
@@ -127,9 +126,9 @@ namespace TanaKanri2014
                     "w_qr_code_list.qr_code_picture_path as ＱＲコード画像パス,\r\n" +
                     sql_atai(hozon[0], 1) + " as 表示内容\r\n" +
                     "FROM w_qr_code_list\r\n" +
-                    "LEFT OUTER JOIN m_code ON w_qr_code_list.nisugata_cd = m_code.code\r\n" +
-                    "LEFT OUTER JOIN m_code AS m_code_1 ON w_qr_code_list.group_cd = m_code_1.code\r\n" +
-                    "WHERE (m_code.bunrui = N'101') AND (m_code_1.bunrui = N'100')\r\n" + add_where +
+                    "LEFT OUTER JOIN m_code ON w_qr_code_list.nisugata_cd = m_code.code AND m_code.bunrui = N'101'\r\n" +
+                    "LEFT OUTER JOIN m_code AS m_code_1 ON w_qr_code_list.group_cd = m_code_1.code AND m_code_1.bunrui = N'100'\r\n" +
+                    "WHERE 1 = 1\r\n" + add_where +
                     "ORDER BY w_qr_code_list.no\r\n";
                 using (SqlCeDataAdapter adapter = new SqlCeDataAdapter(sql_str, Cn))
                 {
@@ -193,6 +192,10 @@ namespace TanaKanri2014
                         {
                             //印刷処理中のエラーメッセージ
                             MessageBox.Show(this, "印刷処理中にエラーが発生しました。", "ＱＲコードの印刷要求", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                        else
+                        {
+                            ret = true;
                         }
                     }
                     else
@@ -474,7 +477,9 @@ namespace TanaKanri2014
             catch (Exception fe)
             {
                 // An exception here is shown and swallowed, so RunWorkerCompleted sees neither
-                // Error nor Cancelled and closes the dialog normally.
+                // Error nor Cancelled and closes the dialog normally; print_cancel stops the
+                // printing of labels without their images.
+                print_cancel = true;
                 MessageBox.Show(this, fe.Message, "ＱＲコードの印刷要求エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

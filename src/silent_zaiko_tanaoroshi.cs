@@ -62,11 +62,11 @@ namespace TanaKanri2014
                 // Group
                 char[] tmpchar = new char[] { ',' };
                 // The prefix is removed and the rest is split on commas, e.g. "[Group]:01,02"
-                // gives {"01", "02"}.
-                string[] group = al[0].ToString().Replace("[Group]:", "").Split(tmpchar);
+                // gives {"01", "02"}, and an empty list gives no entry (every group).
+                string[] group = al[0].ToString().Replace("[Group]:", "").Split(tmpchar, StringSplitOptions.RemoveEmptyEntries);
 
                 // Gsub
-                string[] gsub = al[1].ToString().Replace("[Gsub]:", "").Split(tmpchar);
+                string[] gsub = al[1].ToString().Replace("[Gsub]:", "").Split(tmpchar, StringSplitOptions.RemoveEmptyEntries);
 
                 // Syohin
                 string[] syohin = al[2].ToString().Replace("[Syohin]:", "").Split(tmpchar);
@@ -104,13 +104,11 @@ namespace TanaKanri2014
                     // These display texts go into every result row as constant columns, so the
                     // report can show the selection conditions.
                     string hyouzi_group = "";
-                    // Split always returns at least one element, so this block always runs. An
-                    // empty group line yields one empty entry.
+                    // An empty group line gives no entry, and then no group condition is added.
                     if (group.Length > 0)
                     {
-                        // Starts with AND because it is appended after the fixed WHERE on the code
-                        // categories. Group "01,02" gives AND (group_cd = '01' OR group_cd =
-                        // '02').
+                        // Starts with AND because it is appended after the fixed WHERE. Group
+                        // "01,02" gives AND (group_cd = '01' OR group_cd = '02').
                         sql_zaiko_tanaoroshi_list_Group += "  AND (";
                         for (int ii = 0; ii < group.Length; ii++)
                         {
@@ -200,9 +198,9 @@ w_zaiko_tanaoroshi_list.data_koushin_bi as データ更新日,
 " + sql_atai(hyouzi_sikiri_syohin_cd, DataKata_String) + @" as 商品コードの範囲,
 " + sql_atai(hyouzi_sikiri_tana, DataKata_String) + @" as 棚卸日の範囲
 FROM w_zaiko_tanaoroshi_list
-LEFT OUTER JOIN m_code ON w_zaiko_tanaoroshi_list.nisugata_cd = m_code.code
-LEFT OUTER JOIN m_code AS m_code_1 ON w_zaiko_tanaoroshi_list.group_cd = m_code_1.code
-WHERE (m_code.bunrui = N'101') AND (m_code_1.bunrui = N'100')
+LEFT OUTER JOIN m_code ON w_zaiko_tanaoroshi_list.nisugata_cd = m_code.code AND m_code.bunrui = N'101'
+LEFT OUTER JOIN m_code AS m_code_1 ON w_zaiko_tanaoroshi_list.group_cd = m_code_1.code AND m_code_1.bunrui = N'100'
+WHERE 1 = 1
 " + sql_zaiko_tanaoroshi_list_Group + @"ORDER BY w_zaiko_tanaoroshi_list.no
 ";
 
@@ -256,6 +254,11 @@ WHERE (m_code.bunrui = N'101') AND (m_code_1.bunrui = N'100')
                         {
                             MessageBox.Show(this, "印刷処理中にエラーが発生しました。",
                                 "在庫棚卸リストの印刷要求", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                        else
+                        {
+                            //成功
+                            result = true;
                         }
                     }
                     else
@@ -428,10 +431,10 @@ WHERE (m_code.bunrui = N'101') AND (m_code_1.bunrui = N'100')
                 // 条件が一個でもあった場合
                 //
                 bool flg = false;
-                // A WHERE is added when a product code range with at least one bound is requested,
-                // or when a stocktaking date range is requested.
+                // A WHERE is added when a product code range or a stocktaking date range with at
+                // least one bound is requested.
                 if (((syohin[0] == "2") && !(string.IsNullOrEmpty(syohin[1]) && string.IsNullOrEmpty(syohin[2])))
-                    || (tana[0] == "2"))
+                    || ((tana[0] == "2") && ((syohin_from != new DateTime(0)) || (syohin_to != new DateTime(0)))))
                 {
                     //WHERE句を追加
                     sql += "WHERE\r\n";

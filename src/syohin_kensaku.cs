@@ -246,9 +246,9 @@ namespace TanaKanri2014
                     + "m_syohin.data_sakusei_bi as データ作成日,\r\n"
                     + "m_syohin.data_koushin_bi as データ更新日\r\n"
                     + "FROM m_syohin\r\n"
-                    + "LEFT OUTER JOIN m_code ON m_syohin.nisugata_cd = m_code.code\r\n"
-                    + "LEFT OUTER JOIN m_code AS m_code_1 ON m_syohin.group_cd = m_code_1.code\r\n"
-                    + "WHERE (m_code.bunrui = N'101') AND (m_code_1.bunrui = N'100')\r\n"
+                    + "LEFT OUTER JOIN m_code ON m_syohin.nisugata_cd = m_code.code AND m_code.bunrui = N'101'\r\n"
+                    + "LEFT OUTER JOIN m_code AS m_code_1 ON m_syohin.group_cd = m_code_1.code AND m_code_1.bunrui = N'100'\r\n"
+                    + "WHERE 1 = 1\r\n"
                     + jyouken
                     + "ORDER BY m_syohin.syohin_cd\r\n";
 

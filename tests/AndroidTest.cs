@@ -72,7 +72,9 @@ namespace TanaKanri2014.Tests
         public void android_muke_data_wo_kyoyu_folder_ni_shutsuryoku_suru()
         {
             syohin("0001", "4900000000011", "りんご", "001", 10, 20, "2014/05/01 10:00:00");
-            syohin("0002", "4900000000028", "みかん", "002", 3, 20);
+            // 適正在庫数量が 0 の商品と、グループがコードマスタにない商品も出力する
+            syohin("0002", "4900000000028", "みかん", "002", 3, 0);
+            syohin("0003", "4900000000035", "ほうき", "009", 5, 20);
             Properties.Settings.Default.Kyoyu_IP = "192.0.2.10";
             Properties.Settings.Default.Kyoyu_USER = "tana";
             Properties.Settings.Default.Kyoyu_PASS = "pass";
@@ -86,6 +88,7 @@ namespace TanaKanri2014.Tests
             DataTable m_syohin = select(tanmatsu, "SELECT syohin_cd, group_name, nisugata_name, zaiko_suryou, jitsu_zaiko_suryou, tanaoroshi_bi, tanaoroshi_flag FROM m_syohin ORDER BY syohin_cd");
             Assert.Equal(new object[] { "0001", "食品", "個", 10m, 10m, "2014/05/01", "済" }, m_syohin.Rows[0].ItemArray);
             Assert.Equal(new object[] { "0002", "雑貨", "個", 3m, 3m, System.DBNull.Value, System.DBNull.Value }, m_syohin.Rows[1].ItemArray);
+            Assert.Equal(new object[] { "0003", System.DBNull.Value, "個", 5m, 5m, System.DBNull.Value, System.DBNull.Value }, m_syohin.Rows[2].ItemArray);
             Assert.Equal(6, select(tanmatsu, "SELECT * FROM m_code").Rows.Count);
             DataTable m_settei = select(tanmatsu, "SELECT * FROM m_settei");
             Assert.Equal(new object[] { "01", "192.0.2.10", "tana", "pass", "share", "/" }, m_settei.Rows[0].ItemArray);
@@ -129,6 +132,12 @@ namespace TanaKanri2014.Tests
             Assert.StartsWith("1\t0001\t", gyou[1]);
             Assert.StartsWith("2\t0003\t", gyou[2]);
             Assert.Contains("\t食品, 雑貨\t指定しない\t2014/05/01　～　", gyou[1]);
+
+            // グループの指定も日付もない要求は全商品
+            output = youkyu_shori("tanmatsu1_tana_print_youkyu.txt",
+                new[] { "[Group]:", "[Gsub]:", "[Syohin]:1,,", "[Tana]:2,開始日付,終了日付" }, messages);
+            Assert.Empty(messages);
+            Assert.Equal(4, output.TrimEnd().Split('\n').Length);
         }
 
         [Fact]
@@ -153,6 +162,62 @@ namespace TanaKanri2014.Tests
             string[] retsu = gyou[1].Split('\t');
             Assert.Equal("2", retsu[15]);
             Assert.Equal("0002,みかん,食品", LabelTest.yomu(retsu[14]));
+
+            // グループの指定がない要求は全グループ
+            output = youkyu_shori("tanmatsu1_qr_print_youkyu.txt",
+                new[] { "[Group]:", "[Gsub]:", "[Syohin]:1,,", "[Print]:1" }, messages);
+            Assert.Empty(messages);
+            Assert.Equal(4, output.TrimEnd().Split('\n').Length);
+        }
+
+        [Fact]
+        public void insatsu_youkyu_no_error_ga_tsuzuitemo_error_no_gamen_wa_hitotsu()
+        {
+            // 作業フォルダに同じ名前のフォルダがあると、要求ファイルの写しが毎回失敗する
+            string youkyu = Path.Combine(drive, "tanmatsu1_tana_print_youkyu.txt");
+            File.WriteAllText(youkyu, "");
+            Directory.CreateDirectory(Path.Combine(work_dir, "tanmatsu1_tana_print_youkyu.txt"));
+            menu m = null;
+            kotaeru(() => m = hiraku(new menu()), ok);
+
+            // 3 秒後と、それを閉じてさらに 2 秒後に開いているエラーの画面を数える
+            List<int> kazu = new List<int>();
+            System.DateTime hajime = System.DateTime.Now;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                if (System.DateTime.Now < hajime.AddSeconds(3 + 2 * kazu.Count))
+                {
+                    return;
+                }
+                List<Form> boxes = new List<Form>();
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        boxes.Add(f);
+                    }
+                }
+                kazu.Add(boxes.Count);
+                if (kazu.Count == 2)
+                {
+                    File.Delete(youkyu);
+                    timer.Stop();
+                }
+                foreach (Form f in boxes)
+                {
+                    f.Close();
+                }
+            };
+            timer.Start();
+            while (kazu.Count < 2 && System.DateTime.Now < hajime.AddSeconds(30))
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.Equal(new[] { 1, 1 }, kazu);
+            kotaeru(() => m.Close(), yes);
         }
 
         [Fact]

@@ -26,8 +26,8 @@ namespace TanaKanri2014.Tests
             File.WriteAllLines(csv_file, new[] {
                 midashi,
                 "1,0001,4900000000011,りんご,食品,個,10.00,120.00,20.00,2014/05/01,2014/05/01,1200,-50.0,10,2014/04/01 9:00:00,",
-                "2,0002,4900000000028,みかん,雑貨,箱,3,,5,,,,,,,",
                 "x,0003,4900000000035,ほうき,雑貨,個,5,,5,,,,,,,",
+                "2,0002,4900000000028,みかん,雑貨,箱,3,1.005,5,,,,,,,",
             }, Encoding.GetEncoding(932));
             csv_tanaoroshi_input form = hiraku(new csv_tanaoroshi_input());
 
@@ -35,16 +35,23 @@ namespace TanaKanri2014.Tests
             Assert.Equal("商品在庫データの取り込みでエラーが発生しました。\r\n次画面でエラーの内容を確認してください。", messages.Last());
             DataGridView dgv = seigyo<DataGridView>(form, "dgv_ichiran");
             Assert.Equal(3, dgv.RowCount);
-            Assert.Equal(new[] { "正常", "正常", "エラー：データ番号が不正" },
+            Assert.Equal(new[] { "正常", "エラー：データ番号が不正", "正常" },
                 dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ステータス"].Value.ToString()));
+            Assert.Equal("1.005", dgv.Rows[2].Cells["原価"].Value);
             Assert.Equal("1", seigyo<Label>(form, "lbl_error_kensu").Text);
 
             messages = kotaeru(() => click(form, "btn_update"), ok, no, ok);
             Assert.Equal("更新しました。", messages.Last());
             DataTable m_syohin = select("SELECT syohin_cd, group_cd, nisugata_cd, zaiko_suryou, tanaoroshi_bi FROM m_syohin ORDER BY syohin_cd");
+            Assert.Equal(1.005, System.Convert.ToDouble(select("SELECT genka FROM m_syohin WHERE syohin_cd = '0002'").Rows[0][0]));
             Assert.Equal(2, m_syohin.Rows.Count);
             Assert.Equal(new object[] { "0001", "001", "001", 10m, new System.DateTime(2014, 5, 1) }, m_syohin.Rows[0].ItemArray);
             Assert.Equal(new object[] { "0002", "002", "002", 3m, System.DBNull.Value }, m_syohin.Rows[1].ItemArray);
+
+            // 空のファイルは商品在庫データではない
+            File.WriteAllText(csv_file, "");
+            messages = torikomi(form, csv_file);
+            Assert.Equal("このファイルは商品在庫データではないため、\r\n取り込むことができませんでした。", messages.Last());
             form.Close();
         }
 
@@ -53,13 +60,16 @@ namespace TanaKanri2014.Tests
         {
             syohin("0001", "4900000000011", "りんご", "001", 150, 100, "2014/05/01 10:00:00");
             syohin("0002", "4900000000028", "みかん", "002", 3, 20);
+            // 適正在庫数量が 0 の商品は在庫過剰率なし
+            syohin("0003", "4900000000035", "ほうき", "002", 5, 0);
             string csv_file = Path.Combine(test_dir, "shutsuryoku.csv");
             csv_tanaoroshi_output output = hiraku(new csv_tanaoroshi_output());
 
             List<string> messages = kotaeru(() => click(output, "btn_ok"), ok, file((FileDialog)field(output, "saveFileDialog1"), csv_file), ok);
             Assert.Equal(new[] { "商品在庫データの出力を行います。" + System.Environment.NewLine + "よろしいですか？", "ＣＳＶ出力に成功しました。" }, messages);
             string[] lines = File.ReadAllLines(csv_file, Encoding.GetEncoding(932));
-            Assert.Equal(3, lines.Length);
+            Assert.Equal(4, lines.Length);
+            Assert.Equal("\"3\",\"0003\",\"4900000000035\",\"ほうき\",\"雑貨\",\"個\",\"5\",\"100\",\"0\",\"\",\"\",\"500\",\"\",\"\",\"2014/04/01 9:00:00\",\"\"", lines[3]);
             Assert.Equal(midashi, lines[0].Replace("\"", ""));
             Assert.Equal("\"1\",\"0001\",\"4900000000011\",\"りんご\",\"食品\",\"個\",\"150\",\"100\",\"100\",\"\",\"2014/05/01\",\"15000\",\"50.0\",\"\",\"2014/04/01 9:00:00\",\"\"", lines[1]);
             output.Close();

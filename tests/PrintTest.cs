@@ -67,9 +67,11 @@ namespace TanaKanri2014.Tests
             syohin("0001", "4900000000011", "りんご", "001", 150, 100);
             syohin("0002", "4900000000028", "みかん", "001", 120, 100);
             syohin("0003", "4900000000035", "ほうき", "002", 300, 100);
+            // 適正在庫数量が 0 の商品には過剰率がない
+            syohin("0004", "4900000000042", "ぶどう", "001", 5, 0);
             print_kajyo_zaiko form = hiraku(new print_kajyo_zaiko());
             group_sentaku(form, 1);
-            code_hani(form, "0001", "0003");
+            code_hani(form, "0001", "0004");
             seigyo<TextBox>(form, "txt_kijyunchi").Text = "30";
 
             List<DataTable> report = new List<DataTable>();

@@ -56,8 +56,9 @@ namespace System.Data.SqlServerCe
                     part = Regex.Replace(part, @"\bCONVERT\s*\(\s*NVARCHAR\s*\(\s*\d+\s*\)\s*,", "CONVERT(", RegexOptions.IgnoreCase);
                     // DATEDIFF(day, a, b) → DATEDIFF('day', a, b)
                     part = Regex.Replace(part, @"\bDATEDIFF\s*\(\s*(\w+)\s*,", "DATEDIFF('$1',", RegexOptions.IgnoreCase);
-                    // numeric どうしの割り算は小数になる（SQLite の整数の割り算は切り捨て）
-                    part = part.Replace("/", "* 1.0 /");
+                    // numeric どうしの割り算は小数になる（SQLite の整数の割り算は切り捨て）。
+                    // 0 で割るとエラーになる（SQLite は null を返す）
+                    part = Regex.Replace(part, @"/\s*(NULLIF\s*\([^()]*\)|[\w.]+)", "* 1.0 / warukazu($1)", RegexOptions.IgnoreCase);
                 }
                 ret.Append(part);
             }
@@ -70,6 +71,7 @@ namespace System.Data.SqlServerCe
             bind(conn, "CONVERT", 2, convert);
             bind(conn, "DATEDIFF", 3, datediff);
             bind(conn, "GETDATE", 0, (name, args) => DateTime.Now.ToString());
+            bind(conn, "warukazu", 1, warukazu);
         }
 
         private static void bind(SQLiteConnection conn, string name, int arg_count, SQLiteInvokeDelegate func)
@@ -92,6 +94,16 @@ namespace System.Data.SqlServerCe
                 text = Convert.ToDecimal(args[0]).ToString("F" + (find.Length - 1), CultureInfo.InvariantCulture);
             }
             return text.Replace(find, args[2].ToString());
+        }
+
+        // 割る数: 0 なら SQL Server Compact と同じく 0 除算のエラーにする（例外を返すと SQL のエラーになる）
+        private static object warukazu(string name, object[] args)
+        {
+            if ((args[0] is long || args[0] is double) && Convert.ToDouble(args[0]) == 0)
+            {
+                return new DivideByZeroException("Divide by zero error encountered.");
+            }
+            return args[0];
         }
 
         // CONVERT(x, 111): 日付を yyyy/mm/dd の文字列にする
