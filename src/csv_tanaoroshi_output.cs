@@ -615,12 +615,8 @@ select_syohin_join +
                 }
                 if (!string.IsNullOrEmpty(txt_syohin_code_from.Text) && !string.IsNullOrEmpty(txt_syohin_code_to.Text))
                 {
-                    long code_from;
-                    long code_to;
-                    // The order check only runs when both codes parse as whole numbers. Any other
-                    // codes are still compared as text in the SQL, where 9 sorts after 10.
-                    if (Int64.TryParse(txt_syohin_code_from.Text, out code_from) && Int64.TryParse(txt_syohin_code_to.Text, out code_to)
-                        && code_from > code_to)
+                    // The codes are compared as text, as the SQL compares them.
+                    if (string.CompareOrdinal(txt_syohin_code_from.Text, txt_syohin_code_to.Text) > 0)
                     {
                         MessageBox.Show(this,
                             "商品コードの範囲指定が間違っています。" + Environment.NewLine + "正しい範囲を設定してください。",

@@ -358,6 +358,7 @@ namespace TanaKanri2014
                         //印刷画面を開く（印刷）
                         print_barcode_print f = new print_barcode_print(Ds);
                         f.ShowDialog((System.Windows.Forms.IWin32Window)this);
+                        f.Dispose();
                     }
                     else
                     {
@@ -453,9 +454,8 @@ namespace TanaKanri2014
                 if(string.IsNullOrEmpty(txt_syohin_code_from.Text) == false
                     && string.IsNullOrEmpty(txt_syohin_code_to.Text) == false)
                 {
-                    // Compares as numbers only when both bounds are filled. Non-digit input makes
-                    // long.Parse throw, and that is not caught here.
-                    if (long.Parse(txt_syohin_code_from.Text) > (long.Parse(txt_syohin_code_to.Text)))
+                    // Compared as text only when both bounds are filled, as the query compares them.
+                    if (string.CompareOrdinal(txt_syohin_code_from.Text, txt_syohin_code_to.Text) > 0)
                     {
                         System.Windows.Forms.MessageBox.Show
                             (
@@ -636,8 +636,7 @@ namespace TanaKanri2014
                             }
 
                             // Both bounds are compared as quoted text, so codes of different
-                            // lengths sort as strings. "9" falls after "10" here, even though
-                            // Nyuryoku_Check compared the bounds as numbers.
+                            // lengths sort as strings ("9" falls after "10"), as in Nyuryoku_Check.
                             str_sql = str_sql + "syohin_cd >= " + sql_atai(txt_syohin_code_from.Text, 1) + "\r\n";
 
                             AND_on = true;
@@ -821,7 +820,8 @@ namespace TanaKanri2014
             catch (Exception ex)
             {
                 // This catch runs on the worker thread, so an error here is shown from there and
-                // never reaches e.Error.
+                // never reaches e.Error; print_cancel keeps the preview from opening without images.
+                print_cancel = true;
                 System.Windows.Forms.MessageBox.Show(
                 this, ex.Message, "エラー",
                 System.Windows.Forms.MessageBoxButtons.OK,

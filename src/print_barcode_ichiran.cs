@@ -416,8 +416,8 @@ namespace TanaKanri2014
 
                     }
 
-                    // print_cancel is only ever set to true on Abort. A normal completion, or a
-                    // worker that stopped on an error, still goes on to the preview.
+                    // print_cancel is set to true on Abort, or when the worker stopped on an error.
+                    // A normal completion goes on to the preview.
                     if (print_cancel == false)
                     {
                         // 印刷処理
@@ -425,6 +425,7 @@ namespace TanaKanri2014
                         {
                             print_barcode_ichiran_print frm = new print_barcode_ichiran_print(ds1);
                             frm.ShowDialog(this);
+                            frm.Dispose();
                         }
                         else
                         {
@@ -500,8 +501,8 @@ namespace TanaKanri2014
                 }
                 if (!string.IsNullOrEmpty(this.txt_syohin_code_from.Text) && !string.IsNullOrEmpty(this.txt_syohin_code_to.Text))
                 {
-                    //数値型へ変換
-                    if (long.Parse(this.txt_syohin_code_from.Text) > long.Parse(this.txt_syohin_code_to.Text))
+                    //検索と同じく文字列として比べる
+                    if (string.CompareOrdinal(this.txt_syohin_code_from.Text, this.txt_syohin_code_to.Text) > 0)
                     {
                         MessageBox.Show(this, "商品コードの範囲指定が間違っています。" + "\r\n" + "正しい範囲を設定してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         this.txt_syohin_code_from.Focus();
@@ -826,7 +827,8 @@ namespace TanaKanri2014
             catch (System.Exception e1)
             {
                 // Errors are caught inside DoWork, so e.Error in RunWorkerCompleted stays null for
-                // them.
+                // them; print_cancel keeps the preview from opening without images.
+                print_cancel = true;
                 System.Windows.Forms.MessageBox.Show(this, e1.Message, "エラー", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }

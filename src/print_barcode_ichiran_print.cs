@@ -69,6 +69,9 @@ namespace TanaKanri2014
                     TanaKanri2014.Properties.Settings.Default.Save();
                     break;
             }
+            // 帳票を閉じる
+            ((ReportDocument)crystalReportViewer1.ReportSource).Dispose();
+            CR_barcode_ichiran1.Dispose();
         }
 
     }

@@ -134,6 +134,10 @@ namespace TanaKanri2014
                     TanaKanri2014.Properties.Settings.Default.Save();
                     break;
             }
+            // 帳票を閉じる
+            ((ReportDocument)crystalReportViewer1.ReportSource).Dispose();
+            CR_barcode1.Dispose();
+            CR_barcode_wide1.Dispose();
         }
     }
 }

@@ -231,6 +231,7 @@ namespace TanaKanri2014
                     //過剰在庫リストを印刷
                     print_kajyo_zaiko_print Form1 = new print_kajyo_zaiko_print(ds);
                     Form1.ShowDialog(this);
+                    Form1.Dispose();
                 }
                 else
                 {
@@ -310,11 +311,11 @@ namespace TanaKanri2014
                     return false;
                 }
 
-                // The range is compared as numbers only when both ends are filled. An open-ended
-                // range skips this check.
+                // The range is compared as text, as the query compares it, only when both ends are
+                // filled. An open-ended range skips this check.
                 if (!string.IsNullOrEmpty(txt_syohin_code_from.Text) && !string.IsNullOrEmpty(txt_syohin_code_to.Text))
                 {
-                    if (long.Parse(txt_syohin_code_from.Text) > long.Parse(txt_syohin_code_to.Text))
+                    if (string.CompareOrdinal(txt_syohin_code_from.Text, txt_syohin_code_to.Text) > 0)
                     {
                         MessageBox.Show(this, "商品コードの範囲指定が間違っています。\r\n正しい範囲を設定してください。",
                                 "確認",

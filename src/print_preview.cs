@@ -60,6 +60,8 @@ namespace TanaKanri2014
                     TanaKanri2014.Properties.Settings.Default.Save();
                     break;
             }
+            // 帳票を閉じる
+            report.Dispose();
         }
 
     }

@@ -493,6 +493,7 @@ Properties.Settings.Default.Save();
                         print_qr_code_print frm = new print_qr_code_print(ds);
 
                         frm.ShowDialog(this);
+                        frm.Dispose();
                     }
                     else
                     {
@@ -624,10 +625,9 @@ Properties.Settings.Default.Save();
                     {
 
 
-                        // Both fields are parsed as Int64 only when both are filled in. A
-                        // non-numeric entry throws here, outside any try block, so it is not
-                        // caught in this method.
-                        if (Int64.Parse(this.txt_syohin_code_from.Text) > Int64.Parse(this.txt_syohin_code_to.Text))
+                        // Both fields are compared as text, as the query compares them, only when
+                        // both are filled in.
+                        if (string.CompareOrdinal(this.txt_syohin_code_from.Text, this.txt_syohin_code_to.Text) > 0)
                         {
 
                             MessageBox.Show(this, "商品コードの範囲指定が間違っています。\r\n正しい範囲を設定してください。",
@@ -854,10 +854,9 @@ Properties.Settings.Default.Save();
                                 sql += "AND\r\n";
                             }
 
-                            // The range is compared as text because the value is quoted. "9" sorts
-                            // after "10", so the filter can disagree with the numeric order that
-                            // Nyuryoku_Check validates. When only one bound is filled in, only
-                            // that side of the range is applied.
+                            // The range is compared as text because the value is quoted, as in
+                            // Nyuryoku_Check: "9" sorts after "10". When only one bound is filled
+                            // in, only that side of the range is applied.
                             sql += "syohin_cd >= " + sql_atai(txt_syohin_code_from.Text, 1) + "\r\n";
 
                             start_fg = true;
@@ -1159,6 +1158,8 @@ Properties.Settings.Default.Save();
 
             catch (Exception ex)
             {
+                // 画像が作れなかったときは印刷画面を開かない
+                print_cancel = true;
                 MessageBox.Show(this, ex.Message, "エラー",
                  MessageBoxButtons.OK,
                  MessageBoxIcon.Error);

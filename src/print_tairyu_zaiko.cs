@@ -232,8 +232,8 @@ namespace TanaKanri2014
                 if (!string.IsNullOrEmpty(txt_syohin_code_from.Text) &&
                     !string.IsNullOrEmpty(txt_syohin_code_to.Text))
                 {
-                    //商品コードの範囲から・までの大小関係が正しいかを調べる
-                    if (long.Parse(txt_syohin_code_from.Text) > long.Parse(txt_syohin_code_to.Text))
+                    //商品コードの範囲から・までの大小関係が正しいかを、検索と同じく文字列として調べる
+                    if (string.CompareOrdinal(txt_syohin_code_from.Text, txt_syohin_code_to.Text) > 0)
                     {
                         MessageBox.Show(this, "商品コードの範囲指定が間違っています。\r\n" +
                             "正しい範囲を設定してください。",
@@ -424,8 +424,7 @@ namespace TanaKanri2014
                         }
 
                         // The range bounds are quoted as strings, so syohin_cd is compared as text
-                        // here even though Nyuryoku_Check compared the bounds as numbers; for
-                        // example '9' >= '10' is true as text while 9 > 10 is false as numbers.
+                        // here, as in Nyuryoku_Check; for example '9' >= '10' is true as text.
                         sql_sy = sql_sy + "syohin_cd >= " + sql_atai(txt_syohin_code_from.Text, 1) + "\r\n";
                         sql_where = true;
                     }
@@ -847,6 +846,7 @@ namespace TanaKanri2014
                         //印刷プレビュー画面を開く
                         print_tairyu_zaiko_print print = new print_tairyu_zaiko_print(ds);
                         print.ShowDialog(this);
+                        print.Dispose();
                     }
 
                     else

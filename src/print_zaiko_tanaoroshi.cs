@@ -222,6 +222,7 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
                         print_zaiko_tanaoroshi_print zaiko_tanaoroshi_print = new print_zaiko_tanaoroshi_print(ds);
 
                         zaiko_tanaoroshi_print.ShowDialog(this);
+                        zaiko_tanaoroshi_print.Dispose();
                     }
                     else
                     {
@@ -309,16 +310,10 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
                        return false;
                 }
 
-                // When both codes are given they are compared as numbers. Text that is not a whole
-                // number in the range of long makes long.Parse throw FormatException out of this
-                // method.
+                // When both codes are given they are compared as text, as the query compares them.
                 if ((!String.IsNullOrEmpty(txt_syohin_code_from.Text)) && (!String.IsNullOrEmpty(txt_syohin_code_to.Text)))
                 {
-                    long goukei1, goukei2;
-                    goukei1 = long.Parse(txt_syohin_code_from.Text);
-                    goukei2 = long.Parse(txt_syohin_code_to.Text);
-
-                    if (goukei1 > goukei2)
+                    if (String.CompareOrdinal(txt_syohin_code_from.Text, txt_syohin_code_to.Text) > 0)
                     {
                         System.Windows.Forms.MessageBox.Show(this, "商品コードの範囲指定が間違っています。\r\n正しい範囲を設定してください。"
                        , "確認"

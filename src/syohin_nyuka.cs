@@ -188,6 +188,7 @@ namespace TanaKanri2014
                 {
                     syohin_nyuka_print form = new syohin_nyuka_print(ds.Tables[0]);
                     form.ShowDialog(this);
+                    form.Dispose();
 
 
                 }

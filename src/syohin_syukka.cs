@@ -209,6 +209,7 @@ namespace TanaKanri2014
                     syohin_syukka_print print_Form = new syohin_syukka_print(ds.Tables[0]);
 
                     print_Form.ShowDialog(this);
+                    print_Form.Dispose();
                 }
                 else
                 {

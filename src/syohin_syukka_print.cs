@@ -68,6 +68,9 @@ namespace TanaKanri2014
                     TanaKanri2014.Properties.Settings.Default.Save();
                     break;
             }
+            // 帳票を閉じる
+            ((ReportDocument)crystalReportViewer1.ReportSource).Dispose();
+            CR_syohin_syukka_Ichiran1.Dispose();
         }
 
     }

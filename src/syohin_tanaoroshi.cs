@@ -180,6 +180,7 @@ namespace TanaKanri2014
                     {
                         syohin_tanaoroshi_print f03 = new syohin_tanaoroshi_print(ds.Tables[0]);
                         f03.ShowDialog(this);
+                        f03.Dispose();
                     }
                     else
                     {

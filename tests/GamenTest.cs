@@ -118,6 +118,16 @@ namespace TanaKanri2014.Tests
             seigyo<Button>(form, button).PerformClick();
         }
 
+        // 商品コードの範囲を指定する
+        protected static void code_hani(Form form, string from, string to)
+        {
+            seigyo<RadioButton>(form, "rbtn_shiteisuru").Checked = true;
+            seigyo<TextBox>(form, "txt_syohin_code_from").Text = from;
+            seigyo<TextBox>(form, "txt_syohin_code_to").Text = to;
+        }
+
+        protected const string hani_error = "商品コードの範囲指定が間違っています。\r\n正しい範囲を設定してください。";
+
         protected static object field(object obj, string name)
         {
             for (Type type = obj.GetType(); ; type = type.BaseType)

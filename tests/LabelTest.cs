@@ -51,6 +51,10 @@ namespace TanaKanri2014.Tests
             {
                 Assert.Equal(row["商品コード"], yomu(row["バーコード画像パス"].ToString()));
             }
+            // 桁数の違う範囲は文字列の順で確かめる（検索と同じ）
+            code_hani(form, "9", "10");
+            List<string> messages = kotaeru(() => click(form, "btn_ok"), ok, ok);
+            Assert.Equal(hani_error, messages[1]);
             kotaeru(() => form.Close(), ok);
         }
 
@@ -67,6 +71,9 @@ namespace TanaKanri2014.Tests
                 Assert.Equal(row["商品コード"], yomu(row["バーコード画像パス"].ToString()));
             }
             // 閉じると印刷用の画像を消す
+            code_hani(form, "9", "10");
+            List<string> messages = kotaeru(() => click(form, "btn_ok"), ok, ok);
+            Assert.Equal(hani_error, messages[1]);
             string image = report[0].Rows[0]["バーコード画像パス"].ToString();
             kotaeru(() => form.Close(), ok);
             Assert.False(File.Exists(image));
@@ -83,6 +90,9 @@ namespace TanaKanri2014.Tests
             kotaeru(() => click(form, "btn_ok"), ok, preview(report));
             Assert.Equal(1, report[0].Rows.Count);
             Assert.Equal("0003,ほうき,雑貨,12", yomu(report[0].Rows[0]["ＱＲコード画像パス"].ToString()));
+            code_hani(form, "9", "10");
+            List<string> messages = kotaeru(() => click(form, "btn_ok"), ok, ok);
+            Assert.Equal(hani_error, messages[1]);
             kotaeru(() => form.Close(), ok);
         }
     }

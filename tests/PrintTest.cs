@@ -17,13 +17,6 @@ namespace TanaKanri2014.Tests
             lst.SetSelected(index, true);
         }
 
-        private static void code_hani(Form form, string from, string to)
-        {
-            seigyo<RadioButton>(form, "rbtn_shiteisuru").Checked = true;
-            seigyo<TextBox>(form, "txt_syohin_code_from").Text = from;
-            seigyo<TextBox>(form, "txt_syohin_code_to").Text = to;
-        }
-
         private static string[] retsu(DataTable dt, string name)
         {
             return dt.Rows.Cast<DataRow>().Select(r => r[name].ToString()).ToArray();
@@ -57,7 +50,11 @@ namespace TanaKanri2014.Tests
 
             code_hani(form, "0004", "0001");
             List<string> messages = kotaeru(() => click(form, "btn_ok"), ok, ok);
-            Assert.Equal("商品コードの範囲指定が間違っています。\r\n正しい範囲を設定してください。", messages[1]);
+            Assert.Equal(hani_error, messages[1]);
+            // 商品コードは文字列として比べる
+            code_hani(form, "A", "0004");
+            messages = kotaeru(() => click(form, "btn_ok"), ok, ok);
+            Assert.Equal(hani_error, messages[1]);
             form.Close();
         }
 
@@ -83,6 +80,10 @@ namespace TanaKanri2014.Tests
             seigyo<TextBox>(form, "txt_kijyunchi").Text = "3O";
             List<string> messages = kotaeru(() => click(form, "btn_ok"), ok, ok);
             Assert.Equal("基準値が数値ではありませ。\r\n正しい値を設定してください。", messages[1]);
+            seigyo<TextBox>(form, "txt_kijyunchi").Text = "30";
+            code_hani(form, "A", "0004");
+            messages = kotaeru(() => click(form, "btn_ok"), ok, ok);
+            Assert.Equal(hani_error, messages[1]);
             form.Close();
         }
 
@@ -103,6 +104,10 @@ namespace TanaKanri2014.Tests
             kotaeru(() => click(form, "btn_ok"), ok, preview(report));
             Assert.Equal(new[] { "0001" }, retsu(report[0], "商品コード"));
             Assert.Equal("40", report[0].Rows[0]["在庫滞留日数"].ToString());
+            // 桁数の違う範囲は文字列の順で確かめる（検索と同じ）
+            code_hani(form, "9", "10");
+            List<string> messages = kotaeru(() => click(form, "btn_ok"), ok, ok);
+            Assert.Equal(hani_error, messages[1]);
             form.Close();
         }
     }
