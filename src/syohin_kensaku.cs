@@ -382,12 +382,11 @@ namespace TanaKanri2014
 
             bool ret = false;
             SqlCeConnection conn = new SqlCeConnection(ConnStr_Class.get_conn_string());
-            // This Open is outside try, so a connection failure propagates to the caller instead
-            // of showing the error dialog.
-            conn.Open();
 
             try
             {
+                // 開けないときもエラーの画面を出す
+                conn.Open();
                 String sql = "";
                 sql = "SELECT\r\n"
                     + "meisyo AS 名称\r\n"

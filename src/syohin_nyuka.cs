@@ -499,7 +499,12 @@ namespace TanaKanri2014
 		    }
             finally
             {
-               
+                // ここで終わるときは接続を閉じる
+                if (!kyakusu)
+                {
+                    conn.Close();
+                    conn.Dispose();
+                }
             }
             if (!kyakusu)
             {
@@ -549,11 +554,11 @@ namespace TanaKanri2014
                                                     ")";
 
                             cmd.ExecuteNonQuery();
-                            //現在庫数を増やさねば……。
-                            int hensu = (int.Parse(dgv_ichiran.Rows[i].Cells["現在庫数量"].Value.ToString()) + int.Parse(dgv_ichiran.Rows[i].Cells["入荷数量"].Value.ToString()));
+                            //現在庫数を増やさねば……（データベースの在庫に足すので、同じ商品の行が続いても足し込む）
+                            int hensu = int.Parse(dgv_ichiran.Rows[i].Cells["入荷数量"].Value.ToString());
 
                             cmd.CommandText = "UPDATE m_syohin SET\r\n" +
-                                                "zaiko_suryou = " + sql_atai(hensu, 2) + ",\r\n" +
+                                                "zaiko_suryou = zaiko_suryou + " + sql_atai(hensu, 2) + ",\r\n" +
                                                 "saisyu_zaiko_hendou_bi = " + sql_atai(DateTime.Now, 3) + ",\r\n" +
                                                 "data_koushin_bi = " + sql_atai(DateTime.Now, 3) + "\r\n" +
                                                 "WHERE\r\n" +
@@ -657,7 +662,12 @@ namespace TanaKanri2014
 		    }
             finally
             {
-               
+                // ここで終わるときは接続を閉じる
+                if (!kyakusu)
+                {
+                    conn.Close();
+                    conn.Dispose();
+                }
             }
             if (!kyakusu)
             {

@@ -546,10 +546,15 @@ namespace TanaKanri2014
             }
             finally
             {
+                // ここで終わるときは接続を閉じる
+                if (ret_t1 == false)
+                {
+                    cn.Close();
+                    cn.Dispose();
+                }
             }
 
-            // Stops if the next number could not be read; the connection opened above stays open
-            // on this path.
+            // Stops if the next number could not be read.
             if (ret_t1 == false)
             {
                 return ret_t;
@@ -605,12 +610,12 @@ namespace TanaKanri2014
                             cm1.Parameters.AddWithValue("@syukka_suryou", sql_param(dgv_ichiran.Rows[i].Cells["出荷数量"].Value.ToString(), 2));
                             cm1.ExecuteNonQuery();
 
-                            //在庫数の計算
-                            int zaiko_suu000 = int.Parse(dgv_ichiran.Rows[i].Cells["現在庫数量"].Value.ToString()) - int.Parse(dgv_ichiran.Rows[i].Cells["出荷数量"].Value.ToString());
+                            //在庫数の計算（データベースの在庫から引くので、同じ商品の行が続いても引き込む）
+                            int zaiko_suu000 = int.Parse(dgv_ichiran.Rows[i].Cells["出荷数量"].Value.ToString());
 
                             //商品の日付更新と在庫数量計算
                             cm1.CommandText = "UPDATE m_syohin SET\r\n" +
-                                                       "zaiko_suryou = " + sql_atai(zaiko_suu000, 2) + ",\r\n" +
+                                                       "zaiko_suryou = zaiko_suryou - " + sql_atai(zaiko_suu000, 2) + ",\r\n" +
                                                        "saisyu_zaiko_hendou_bi = " + sql_atai(reg_date, 3) + ",\r\n" +
                                                        "data_koushin_bi = " + sql_atai(reg_date, 3) + "\r\n" +
                                                        "WHERE\r\n" +
@@ -723,9 +728,14 @@ namespace TanaKanri2014
             }
             finally
             {
+                // ここで終わるときは接続を閉じる
+                if (ret_t1 == false)
+                {
+                    cn.Close();
+                    cn.Dispose();
+                }
             }
 
-            // On this early return the connection opened above is left open.
             if (ret_t1 == false)
             {
                 return ret_t;

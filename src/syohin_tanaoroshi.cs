@@ -554,10 +554,10 @@ namespace TanaKanri2014
                                 sqlCommand.ExecuteNonQuery();
 
                                 // The difference is used only to decide whether the last
-                                // stock-change date is touched. Both cells must parse as int, so a
-                                // value with a decimal part throws here, and the whole transaction
-                                // is rolled back.
-                                var sa = int.Parse(dgv_ichiran.Rows[i].Cells["理論在庫数量"].Value.ToString()) - int.Parse(dgv_ichiran.Rows[i].Cells["棚卸数量"].Value.ToString());
+                                // stock-change date is touched. Both cells are read as the
+                                // parameters are, so a decimal part or an empty book stock is
+                                // compared as it is stored.
+                                var sa = !object.Equals(sql_param(dgv_ichiran.Rows[i].Cells["理論在庫数量"].Value.ToString(), true), sql_param(dgv_ichiran.Rows[i].Cells["棚卸数量"].Value.ToString(), true));
 
                                 string syuhen = "";
 
@@ -565,7 +565,7 @@ namespace TanaKanri2014
                                 // quantity differs from the book quantity. For example, book 12
                                 // and count 12 leave it alone, while book 12 and count 10 set it
                                 // to now.
-                                if (sa != 0)
+                                if (sa)
                                 {
                                     syuhen = "saisyu_zaiko_hendou_bi = " + sql_atai(DateTime.Now, 3) + ",\r\n";
                                 }

@@ -22,7 +22,8 @@ namespace TanaKanri2014.Tests
         [Fact]
         public void tanaoroshi_de_tanmatsu_no_data_wo_torikomi_kakutei_suru()
         {
-            syohin("0001", "4900000000011", "りんご", "001", 10, 20);
+            // 理論在庫数量に小数がある商品
+            syohin("0001", "4900000000011", "りんご", "001", 10.5m, 20);
             syohin("0002", "4900000000028", "みかん", "001", 3, 20);
             // 端末が返すファイル
             string up_file = Path.Combine(drive, "20140501_up_tanakanri.db");
