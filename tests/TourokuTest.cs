@@ -55,6 +55,20 @@ namespace TanaKanri2014.Tests
             Assert.Equal("12.50", seigyo<TextBox>(form, "txt_zaiko_suryou").Text);
             Assert.Equal("雑貨", seigyo<ComboBox>(form, "cmb_group").Text);
             Assert.Equal("箱", seigyo<ComboBox>(form, "cmb_nisugata").Text);
+
+            // データベースが開けないときも検索画面はエラーを知らせて開く
+            string app_data = Properties.Settings.Default.App_Data;
+            Properties.Settings.Default.App_Data = "Data Source=" + System.IO.Path.Combine(test_dir, "nai", "TanaKanriDB.sdf");
+            List<string> messages;
+            try
+            {
+                messages = kotaeru(() => click(form, "btn_kensaku"), ok, ok, kensaku => kensaku.Close());
+            }
+            finally
+            {
+                Properties.Settings.Default.App_Data = app_data;
+            }
+            Assert.Equal(2, messages.Count);
             form.Close();
         }
 
