@@ -144,8 +144,9 @@ namespace TanaKanri2014
                 {
                     // The over-stock rate is (stock / target − 1) × 100. With stock 150 and target
                     // 100 it gives −(1 − 1.5) × 100 = 50, so a threshold of 30 keeps the row and a
-                    // threshold of 60 drops it. The same expression is repeated as the 在庫過剰率
-                    // column below, so change both together.
+                    // threshold of 60 drops it. A target of 0 gives no rate (null), so that row is
+                    // dropped. The same expression is repeated as the 在庫過剰率 column below, so
+                    // change both together.
                     gSQL += "AND -(1.00 - w_zaiko_tanaoroshi_list.zaiko_suryou / NULLIF(w_zaiko_tanaoroshi_list.tekisei_zaiko_suryou, 0)) * 100 >= " + this.sql_atai(txt_kijyunchi.Text, 2) + "\r\n";
                     taisyouKijyuntiSettei = "在庫数量 が 適正在庫数量 を " + txt_kijyunchi.Text + "％ 上回る時";
                 }

@@ -554,7 +554,7 @@ namespace TanaKanri2014
                                                     ")";
 
                             cmd.ExecuteNonQuery();
-                            //現在庫数を増やさねば……（データベースの在庫に足すので、同じ商品の行が続いても足し込む）
+                            //現在庫数を増やさねば……（データベースの在庫に足すので、同じ商品の行が続いてもそれぞれ足す）
                             int hensu = int.Parse(dgv_ichiran.Rows[i].Cells["入荷数量"].Value.ToString());
 
                             cmd.CommandText = "UPDATE m_syohin SET\r\n" +

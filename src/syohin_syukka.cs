@@ -610,7 +610,7 @@ namespace TanaKanri2014
                             cm1.Parameters.AddWithValue("@syukka_suryou", sql_param(dgv_ichiran.Rows[i].Cells["出荷数量"].Value.ToString(), 2));
                             cm1.ExecuteNonQuery();
 
-                            //在庫数の計算（データベースの在庫から引くので、同じ商品の行が続いても引き込む）
+                            //在庫数の計算（データベースの在庫から引くので、同じ商品の行が続いてもそれぞれ引く）
                             int zaiko_suu000 = int.Parse(dgv_ichiran.Rows[i].Cells["出荷数量"].Value.ToString());
 
                             //商品の日付更新と在庫数量計算

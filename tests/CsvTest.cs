@@ -26,8 +26,8 @@ namespace TanaKanri2014.Tests
             File.WriteAllLines(csv_file, new[] {
                 midashi,
                 "1,0001,4900000000011,りんご,食品,個,10.00,120.00,20.00,2014/05/01,2014/05/01,1200,-50.0,10,2014/04/01 9:00:00,",
-                "x,0003,4900000000035,ほうき,雑貨,個,5,,5,,,,,,,",
                 "2,0002,4900000000028,みかん,雑貨,箱,3,1.005,5,,,,,,,",
+                "x,0003,4900000000035,ほうき,雑貨,個,5,,5,,,,,,,",
             }, Encoding.GetEncoding(932));
             csv_tanaoroshi_input form = hiraku(new csv_tanaoroshi_input());
 
@@ -35,9 +35,9 @@ namespace TanaKanri2014.Tests
             Assert.Equal("商品在庫データの取り込みでエラーが発生しました。\r\n次画面でエラーの内容を確認してください。", messages.Last());
             DataGridView dgv = seigyo<DataGridView>(form, "dgv_ichiran");
             Assert.Equal(3, dgv.RowCount);
-            Assert.Equal(new[] { "正常", "エラー：データ番号が不正", "正常" },
+            Assert.Equal(new[] { "正常", "正常", "エラー：データ番号が不正" },
                 dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ステータス"].Value.ToString()));
-            Assert.Equal("1.005", dgv.Rows[2].Cells["原価"].Value);
+            Assert.Equal("1.005", dgv.Rows[1].Cells["原価"].Value);
             Assert.Equal("1", seigyo<Label>(form, "lbl_error_kensu").Text);
 
             messages = kotaeru(() => click(form, "btn_update"), ok, no, ok);
