@@ -15,8 +15,8 @@ namespace TanaKanri2014
         private const int DataKata_String = 1;
         //データの種類（数値型）
         private const int DataKata_Int = 2;
-        //データの種類（文字列型）
-        private const int DataKata_string = 3;
+        //データの種類（コード型）
+        private const int DataKata_Code = 3;
         //データの種類（日付型）
         private const int DataKata_Date = 4;
 
@@ -322,14 +322,14 @@ WHERE 1 = 1
                         // Numbers are inserted as their text, without quotes.
                         result = atai.ToString();
                         break;
-                    case DataKata_string://文字列型
+                    case DataKata_Code://コード型
                         result = "'" + atai.ToString().Replace("'", "''") + "'";
                         break;
                     case DataKata_Date://日付型
                         // Parsing and ToShortDateString both follow the current culture, so the
                         // format of the literal depends on the machine's date settings.
                         DateTime dates = DateTime.Parse(atai.ToString());
-                        result = "'" + dates.ToShortDateString().ToString() + "'";
+                        result = "'" + dates.ToShortDateString() + "'";
                         break;
                     default:
                         result = "'" + atai.ToString().Replace("'", "''") + "'";
@@ -415,16 +415,16 @@ WHERE 1 = 1
                 string[] tana = al[3].ToString().Replace("[Tana]:", "").Split(',');
 
                 // 棚卸日の開始-終了日付を取得
-                DateTime syohin_from = new DateTime(0);
-                DateTime syohin_to = new DateTime(0);
+                DateTime tanaoroshi_from = new DateTime(0);
+                DateTime tanaoroshi_to = new DateTime(0);
                 if (!string.IsNullOrEmpty(tana[1]) && (tana[1] != "開始日付"))
                 {
                     // A date that cannot be parsed throws, which rolls back the whole transaction.
-                    syohin_from = DateTime.Parse((string)tana[1]);
+                    tanaoroshi_from = DateTime.Parse(tana[1]);
                 }
                 if (!string.IsNullOrEmpty(tana[2]) && (tana[2] != "終了日付"))
                 {
-                    syohin_to = DateTime.Parse((string)tana[2]);
+                    tanaoroshi_to = DateTime.Parse(tana[2]);
                 }
 
                 //
@@ -434,7 +434,7 @@ WHERE 1 = 1
                 // A WHERE is added when a product code range or a stocktaking date range with at
                 // least one bound is requested.
                 if (((syohin[0] == "2") && !(string.IsNullOrEmpty(syohin[1]) && string.IsNullOrEmpty(syohin[2])))
-                    || ((tana[0] == "2") && ((syohin_from != new DateTime(0)) || (syohin_to != new DateTime(0)))))
+                    || ((tana[0] == "2") && ((tanaoroshi_from != new DateTime(0)) || (tanaoroshi_to != new DateTime(0)))))
                 {
                     //WHERE句を追加
                     sql += "WHERE\r\n";
@@ -447,7 +447,7 @@ WHERE 1 = 1
                             // flg puts AND only between conditions, never before the first.
                             if (flg) { sql += "AND\r\n"; }
                             // Both product code bounds are inclusive and are compared as strings.
-                            sql += "syohin_cd >= " + sql_atai((object)syohin[1], DataKata_String) + "\r\n";
+                            sql += "syohin_cd >= " + sql_atai(syohin[1], DataKata_String) + "\r\n";
                             flg = true;
                         }
 
@@ -455,29 +455,29 @@ WHERE 1 = 1
                         if (!string.IsNullOrEmpty(syohin[2]))
                         {
                             if (flg) { sql += "AND\r\n"; }
-                            sql += "syohin_cd <= " + sql_atai((object)syohin[2], DataKata_String) + "\r\n";
+                            sql += "syohin_cd <= " + sql_atai(syohin[2], DataKata_String) + "\r\n";
                             flg = true;
                         }
                     }
                     if (tana[0] == "2")
                     {
                         //棚卸日開始日付判定　→　SQL文作成
-                        if (syohin_from != new DateTime(0))
+                        if (tanaoroshi_from != new DateTime(0))
                         {
                             if (flg) { sql += "AND\r\n"; }
                             // CONVERT style 111 turns the stocktaking date into yyyy/mm/dd text,
                             // so this is a string comparison. It orders correctly only when
                             // sql_atai's short date has the same zero-padded form, e.g.
                             // 2014/03/05.
-                            sql += "CONVERT(NVARCHAR(30), tanaoroshi_bi, 111) >= " + sql_atai(syohin_from, DataKata_Date) + "\r\n";
+                            sql += "CONVERT(NVARCHAR(30), tanaoroshi_bi, 111) >= " + sql_atai(tanaoroshi_from, DataKata_Date) + "\r\n";
                             flg = true;
                         }
 
                         //棚卸日終了日付判定　→　SQL文作成
-                        if (syohin_to != new DateTime(0))
+                        if (tanaoroshi_to != new DateTime(0))
                         {
                             if (flg) { sql += "AND\r\n"; }
-                            sql += "CONVERT(NVARCHAR(30), tanaoroshi_bi, 111) <= " + sql_atai(syohin_to, DataKata_Date) + "\r\n";
+                            sql += "CONVERT(NVARCHAR(30), tanaoroshi_bi, 111) <= " + sql_atai(tanaoroshi_to, DataKata_Date) + "\r\n";
                             flg = true;
                         }
                     }
