@@ -72,7 +72,7 @@ namespace TanaKanri2014
                     }
 
                     string sql = "";
-                    bool flg_zensyouhin = false;
+                    bool flg_group = false;
                     string sel_group = "";
                     // 指定グループ
                     if (lst_group.SelectedItems.Count > 0)
@@ -81,17 +81,16 @@ namespace TanaKanri2014
                         // and the group column prints null.
                         for (int i = 0; i < lst_group.SelectedItems.Count; i++)
                         {
-                            // Despite its name, flg_zensyouhin ends up true only when some item
-                            // other than 全商品 is selected. In that case the group OR-filter is
-                            // built. With only 全商品 selected no group filter is added, and
-                            // sel_group stays "全商品".
+                            // flg_group is set only when some item other than 全商品 is
+                            // selected. In that case the group OR-filter is built. With only 全商品
+                            // selected no group filter is added, and sel_group stays "全商品".
                             switch (lst_group.SelectedItems[i].ToString().Trim())
                             {
                                 case "全商品":
                                     sel_group = "全商品";
                                     break;
                                 default:
-                                    flg_zensyouhin = true;
+                                    flg_group = true;
                                     break;
                             }
                         }
@@ -100,7 +99,7 @@ namespace TanaKanri2014
                     // Nyuryoku_Check has already rejected 全商品 mixed with other groups. So when
                     // this branch runs, every selected item is a real group, and sel_group is
                     // rebuilt from them as a comma-separated list.
-                    if (flg_zensyouhin)
+                    if (flg_group)
                     {
                         if (lst_group.SelectedItems.Count > 0)
                         {
@@ -413,7 +412,7 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
         private bool group_list()
         {
 
-            bool berhasil = false;
+            bool ret = false;
             // DB接続
             using (SqlCeConnection cn = new SqlCeConnection(ConnStr_Class.get_conn_string()))
             {
@@ -439,7 +438,7 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
                         lst_group.Items.Add("　　" + ds.Tables[0].Rows[i]["名称"].ToString());
                     }
 
-                    berhasil = true;
+                    ret = true;
                 }
                 catch (Exception ex)
                 {
@@ -460,7 +459,7 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
                     }
                 }
             }
-            return berhasil;
+            return ret;
         }
 
         /// <summary>
@@ -471,7 +470,7 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
         {
             // Shows its own error and returns false on failure. The caller then only adds a
             // generic failure message.
-            bool berhasil = false;
+            bool ret = false;
 
             // DB接続
             using (SqlCeConnection cn = new SqlCeConnection(ConnStr_Class.get_conn_string()))
@@ -538,11 +537,11 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
                             + "data_koushin_bi\r\n"
                             + "FROM m_syohin\r\n";
 
-                            // trabajando records whether a condition has already been written.
+                            // add_and_flag records whether a condition has already been written.
                             // Every later condition is then preceded by AND. WHERE is only added
                             // when at least one "指定する" button is checked, so an unfiltered run
                             // copies all of m_syohin.
-                            bool trabajando = false;
+                            bool add_and_flag = false;
                             if ((rbtn_shiteisuru.Checked == true) || (rbtn_tanaoroshi_shiteisuru.Checked == true))
                             {
                                 sql += "WHERE\r\n";
@@ -552,24 +551,24 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
                                 {
                                     if (!string.IsNullOrEmpty(txt_syohin_code_from.Text))
                                     {
-                                        if (trabajando)
+                                        if (add_and_flag)
                                         {
                                             sql += "AND\r\n";
                                         }
                                         // When only one of the two code boxes is filled, only that
                                         // bound is applied, giving an open-ended range.
                                         sql += "syohin_cd >= " + sql_atai(txt_syohin_code_from.Text, 1) + "\r\n";
-                                        trabajando = true;
+                                        add_and_flag = true;
                                     }
 
                                     if (!string.IsNullOrEmpty(txt_syohin_code_to.Text))
                                     {
-                                        if (trabajando)
+                                        if (add_and_flag)
                                         {
                                             sql += "AND\r\n";
                                         }
                                         sql += "syohin_cd <= " + sql_atai(txt_syohin_code_to.Text, 1) + "\r\n";
-                                        trabajando = true;
+                                        add_and_flag = true;
                                     }
                                 }
 
@@ -578,7 +577,7 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
                                 {
                                     if (dtp_tanaoroshi_from.Value != null)
                                     {
-                                        if (trabajando)
+                                        if (add_and_flag)
                                         {
                                             sql += "AND\r\n";
                                         }
@@ -587,16 +586,16 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
                                         // sql_atai mode 4. Matching therefore requires the short
                                         // date format to produce the same yyyy/mm/dd shape.
                                         sql += "CONVERT(NVARCHAR(30), tanaoroshi_bi, 111) >= " + sql_atai(dtp_tanaoroshi_from.Value, 4) + "\r\n";
-                                        trabajando = true;
+                                        add_and_flag = true;
                                     }
                                     if (dtp_tanaoroshi_to.Value != null)
                                     {
-                                        if (trabajando)
+                                        if (add_and_flag)
                                         {
                                             sql += "AND\r\n";
                                         }
                                         sql += "CONVERT(NVARCHAR(30), tanaoroshi_bi, 111) <= " + sql_atai(dtp_tanaoroshi_to.Value, 4) + "\r\n";
-                                        trabajando = true;
+                                        add_and_flag = true;
                                     }
                                 }
                             }
@@ -609,7 +608,7 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
 
                             sqltran.Commit();
 
-                            berhasil = true;
+                            ret = true;
                         }
                         catch (Exception ex)
                         {
@@ -632,7 +631,7 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
                     }
                 }
             }
-            return berhasil;
+            return ret;
         }
 
         /// <summary>
@@ -643,7 +642,7 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
         {
             // cn.Open and BeginTransaction sit outside the try. A failure there propagates as an
             // exception instead of returning false.
-            bool berhasil = false;
+            bool ret = false;
             // DB接続
             using (SqlCeConnection cn = new SqlCeConnection(ConnStr_Class.get_conn_string()))
             {
@@ -663,7 +662,7 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
                         cm.ExecuteNonQuery();
 
                         sqltran.Commit(); // トランザクションの確定
-                        berhasil = true;
+                        ret = true;
                     }
                     catch (Exception ex)
                     {
@@ -679,7 +678,7 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
                 }
 
             }
-            return berhasil;
+            return ret;
         }
 
         private void print_zaiko_tanaoroshi_Shown(object sender, EventArgs e)
