@@ -391,10 +391,10 @@ namespace TanaKanri2014
         }
         private bool Nyuryoku_Check()
         {
-            // gunsyu marks that "全商品" was picked; return_false marks that some real group was
-            // picked. Both being set is refused.
-            bool gunsyu = false;
-            bool return_false = false;
+            // flg_zensyouhin marks that "全商品" was picked; flg_group marks that some real
+            // group was picked. Both being set is refused.
+            bool flg_zensyouhin = false;
+            bool flg_group = false;
 
             //リストの選択
             if (lst_group.SelectedItems.Count > 0)
@@ -404,19 +404,19 @@ namespace TanaKanri2014
                     switch (lst_group.SelectedItems[i].ToString().Trim())
                     {
                         case "全商品":
-                            gunsyu = true;
+                            flg_zensyouhin = true;
                             break;
 
                         default:
-                            return_false = true;
+                            flg_group = true;
                             break;
                     }
                 }
             }
 
-            if (gunsyu == true)
+            if (flg_zensyouhin == true)
             {
-                if (return_false == true)
+                if (flg_group == true)
                 {
                     System.Windows.Forms.MessageBox.Show
                         (

@@ -460,8 +460,8 @@ namespace TanaKanri2014
         {
 
             // グループ
-            bool flg1 = false;
-            bool flg2 = false;
+            bool flg_zensyouhin = false;
+            bool flg_group = false;
             if (lst_group.SelectedItems.Count > 0)
             {
 
@@ -470,17 +470,17 @@ namespace TanaKanri2014
                     switch (lst_group.SelectedItems[i].ToString().Trim())
                     {
                         case "全商品":
-                            flg1 = true;
+                            flg_zensyouhin = true;
                             break;
                         default:
-                            flg2 = true;
+                            flg_group = true;
                             break;
                     }
                 }
             }
-            if (flg1)
+            if (flg_zensyouhin)
             {
-                if (flg2)
+                if (flg_group)
                 {
                     MessageBox.Show(this, "全商品と他の項目を同時に選択することはできません。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.lst_group.Focus();

@@ -266,8 +266,8 @@ namespace TanaKanri2014
         private bool Nyuryoku_Check()
         {
             //グループの選択をしているかチェック
-            Boolean mChk_gu = false;
-            Boolean mChk_austat_ok = false;
+            Boolean flg_zensyouhin = false;
+            Boolean flg_group = false;
             if (lst_group.SelectedItems.Count > 0)
             {
                 for (int i = 0; i < lst_group.SelectedItems.Count; i++)
@@ -276,17 +276,17 @@ namespace TanaKanri2014
                     switch (mGroup)
                     {
                         case "全商品":
-                            mChk_gu = true;
+                            flg_zensyouhin = true;
                             break;
                         default:
-                            mChk_austat_ok = true;
+                            flg_group = true;
                             break;
                     }
                 }
             }
-            if (mChk_gu)
+            if (flg_zensyouhin)
             {
-                if (mChk_austat_ok)
+                if (flg_group)
                 {
                     MessageBox.Show(this, "全商品と他の項目を同時に選択することはできません。",
                                     "確認",

@@ -99,7 +99,7 @@ namespace TanaKanri2014
         /// </summary>
         private bool group_list()
         {
-            bool return_int = false;
+            bool ret = false;
 
             SqlCeConnection conn = new SqlCeConnection(ConnStr_Class.get_conn_string());
             conn.Open();
@@ -134,7 +134,7 @@ namespace TanaKanri2014
 
 
 
-                return_int = true;
+                ret = true;
 
 
 
@@ -157,7 +157,7 @@ namespace TanaKanri2014
 
             }
 
-            return return_int;
+            return ret;
 
         }
 
@@ -278,7 +278,7 @@ Properties.Settings.Default.Save();
 
 
                 string where_group = "";
-                bool all_group_fg = false;
+                bool normal_fg = false;
 
                 if (lst_group.SelectedItems.Count > 0)
                 {
@@ -296,13 +296,13 @@ Properties.Settings.Default.Save();
                                 break;
                             default:
 
-                                all_group_fg = true;
+                                normal_fg = true;
 
                                 break;
                         }
                     }
 
-                    if (all_group_fg == true)
+                    if (normal_fg == true)
                     {
 
 
@@ -545,7 +545,7 @@ Properties.Settings.Default.Save();
         private bool Nyuryoku_Check()
         {
 
-            bool return_int = false;
+            bool zensyouhin_fg = false;
             bool normal_fg = false;
 
 
@@ -559,7 +559,7 @@ Properties.Settings.Default.Save();
                     {
                         case "全商品":
 
-                            return_int = true;
+                            zensyouhin_fg = true;
 
                             break;
                         default:
@@ -570,7 +570,7 @@ Properties.Settings.Default.Save();
                     }
                 }
 
-                if (return_int == true)
+                if (zensyouhin_fg == true)
                 {
 
                     if (normal_fg == true)
@@ -761,7 +761,7 @@ Properties.Settings.Default.Save();
 
         {
 
-            bool return_int = false;
+            bool ret = false;
             SqlCeConnection conn = new SqlCeConnection(ConnStr_Class.get_conn_string());
             conn.Open();
 
@@ -895,7 +895,7 @@ Properties.Settings.Default.Save();
                 // ここでコミット
                 tran.Commit();
 
-                return_int = true;
+                ret = true;
 
 
 
@@ -924,7 +924,7 @@ Properties.Settings.Default.Save();
             }
 
 
-            return return_int;
+            return ret;
 
         }
 
@@ -932,7 +932,7 @@ Properties.Settings.Default.Save();
 
         {
 
-            bool return_int = false;
+            bool ret = false;
             SqlCeConnection conn = new SqlCeConnection(ConnStr_Class.get_conn_string());
             conn.Open();
 
@@ -956,7 +956,7 @@ Properties.Settings.Default.Save();
                 // ここでコミット
                 tran.Commit();
 
-                return_int = true;
+                ret = true;
 
 
 
@@ -985,7 +985,7 @@ Properties.Settings.Default.Save();
             }
 
 
-            return return_int;
+            return ret;
 
         }
 
