@@ -405,7 +405,7 @@ namespace TanaKanri2014
                         return;
                     }
 
-                    string select_syohin_join = "";
+                    string where_group = "";
                     List<SqlCeParameter> group_params = new List<SqlCeParameter>();
 
                     bool taisyo_group = false;
@@ -434,27 +434,27 @@ namespace TanaKanri2014
                         // a real group name.
                         if (lst_group.SelectedItems.Count > 0)
                         {
-                            select_syohin_join += "  AND (";
+                            where_group += "  AND (";
 
                             for (int z = 0; z < lst_group.SelectedItems.Count; z++)
                             {
                                 if (z > 0)
                                 {
-                                    select_syohin_join += "\r\n    OR ";
+                                    where_group += "\r\n    OR ";
                                 }
 
                                 // Each selected group becomes its own numbered parameter, e.g.
                                 // three selections give @group0, @group1 and @group2 joined by OR
                                 // inside one bracket.
-                                select_syohin_join += "m_code_1.meisyo = @group" + z;
+                                where_group += "m_code_1.meisyo = @group" + z;
                                 // The list items carry two leading full-width spaces, and Trim
                                 // removes them, so the value matches m_code.meisyo as stored.
                                 group_params.Add(new SqlCeParameter("@group" + z, this.sql_atai(lst_group.SelectedItems[z].ToString().Trim(), 1)));
                             }
 
-                            if (!string.IsNullOrEmpty(select_syohin_join))
+                            if (!string.IsNullOrEmpty(where_group))
                             {
-                                select_syohin_join += "\r\n  )\r\n";
+                                where_group += "\r\n  )\r\n";
                             }
                         }
                     }
@@ -462,7 +462,7 @@ namespace TanaKanri2014
                     //抽出SQL文
                     DataSet ds = new DataSet();
                     // The group clause is appended straight after the fixed WHERE line, so
-                    // select_syohin_join must start with AND and end with a line break before
+                    // where_group must start with AND and end with a line break before
                     // ORDER BY.
                     string sql =
 "SELECT\r\n" +
@@ -486,7 +486,7 @@ namespace TanaKanri2014
 "LEFT OUTER JOIN m_code ON w_zaiko_tanaoroshi_list.nisugata_cd = m_code.code AND m_code.bunrui = N'101'\r\n" +
 "LEFT OUTER JOIN m_code AS m_code_1 ON w_zaiko_tanaoroshi_list.group_cd = m_code_1.code AND m_code_1.bunrui = N'100'\r\n" +
 "WHERE 1 = 1\r\n" +
-select_syohin_join +
+where_group +
 "ORDER BY w_zaiko_tanaoroshi_list.no\r\n";
 
                     using (SqlCeDataAdapter da = new SqlCeDataAdapter(sql, cn))
@@ -647,7 +647,7 @@ select_syohin_join +
         //入力された値の加工処理（パラメータ値）
         private object sql_atai(object atai, int mode)
         {
-            object sql_atai = null;
+            object ret = null;
 
             //入力値がない場合or空白しか入っていない（＝数値が入っていない）場合はnull
             if (atai == null || string.IsNullOrEmpty(atai.ToString()) || atai.ToString().TrimEnd().Length == 0)
@@ -658,26 +658,26 @@ select_syohin_join +
             switch (mode)
             {
                 case 1: //数値以外
-                    sql_atai = atai.ToString();
+                    ret = atai.ToString();
                     break;
                 case 2: //数値
-                    sql_atai = atai.ToString();
+                    ret = atai.ToString();
                     break;
                 case 3:
-                    sql_atai = atai.ToString();
+                    ret = atai.ToString();
                     break;
                 case 4: //日付
                     // Mode 4 goes through the short date string of the current culture, so the
                     // parameter text depends on the Windows date format.
                     DateTime hiduke = DateTime.Parse(atai.ToString());
-                    sql_atai = hiduke.ToShortDateString().ToString();
+                    ret = hiduke.ToShortDateString().ToString();
                     break;
                 default:  // --> その他(数値以外だと判断)
-                    sql_atai = atai.ToString();
+                    ret = atai.ToString();
                     break;
             }
 
-            return sql_atai;
+            return ret;
         }
 
         #endregion 入力チェック処理
@@ -838,9 +838,9 @@ select_syohin_join +
 "data_koushin_bi\r\n" +
 "FROM m_syohin\r\n";
 
-                    // taisyoumae records whether a condition has already been written, so AND goes
+                    // add_and_flag records whether a condition has already been written, so AND goes
                     // only between conditions and never right after WHERE.
-                    bool taisyoumae = false;
+                    bool add_and_flag = false;
                     if (rbtn_shiteisuru.Checked || rbtn_tanaoroshi_shiteisuru.Checked)
                     {
                         sql_ks3 +=
@@ -852,7 +852,7 @@ select_syohin_join +
                             //商品コード（from）
                             if (!string.IsNullOrEmpty(txt_syohin_code_from.Text))
                             {
-                                if (taisyoumae)
+                                if (add_and_flag)
                                 {
                                     sql_ks3 +=
 "AND\r\n";
@@ -860,13 +860,13 @@ select_syohin_join +
                                 sql_ks3 +=
 "syohin_cd >= @syohin_cd_from\r\n";
                                 command1.Parameters.AddWithValue("@syohin_cd_from", this.sql_atai(txt_syohin_code_from.Text, 1));
-                                taisyoumae = true;
+                                add_and_flag = true;
                             }
 
                             //商品コード（to）
                             if (!string.IsNullOrEmpty(txt_syohin_code_to.Text))
                             {
-                                if (taisyoumae)
+                                if (add_and_flag)
                                 {
                                     sql_ks3 +=
 "AND\r\n";
@@ -874,7 +874,7 @@ select_syohin_join +
                                 sql_ks3 +=
 "syohin_cd <= @syohin_cd_to\r\n";
                                 command1.Parameters.AddWithValue("@syohin_cd_to", this.sql_atai(txt_syohin_code_to.Text, 1));
-                                taisyoumae = true;
+                                add_and_flag = true;
                             }
                         }
 
@@ -882,12 +882,11 @@ select_syohin_join +
                         if (rbtn_tanaoroshi_shiteisuru.Checked)
                         {
                             //棚卸日（from）
-                            DateTime hankan1 = dtp_tanaoroshi_from.Value;
                             // A DateTime is a value type and never null, so both date conditions
                             // are always added when the date range is selected.
-                            if (hankan1 != null)
+                            if (dtp_tanaoroshi_from.Value != null)
                             {
-                                if (taisyoumae)
+                                if (add_and_flag)
                                 {
                                     sql_ks3 +=
 "AND\r\n";
@@ -898,14 +897,13 @@ select_syohin_join +
                                 sql_ks3 +=
 "CONVERT(NVARCHAR(30), tanaoroshi_bi, 111) >= @tanaoroshi_from\r\n";
                                 command1.Parameters.AddWithValue("@tanaoroshi_from", this.sql_atai(dtp_tanaoroshi_from.Value, 4));
-                                taisyoumae = true;
+                                add_and_flag = true;
                             }
 
                             //棚卸日（to）
-                            DateTime hankan2 = dtp_tanaoroshi_to.Value;
-                            if (hankan2 != null)
+                            if (dtp_tanaoroshi_to.Value != null)
                             {
-                                if (taisyoumae)
+                                if (add_and_flag)
                                 {
                                     sql_ks3 +=
 "AND\r\n";
@@ -913,7 +911,7 @@ select_syohin_join +
                                 sql_ks3 +=
 "CONVERT(NVARCHAR(30), tanaoroshi_bi, 111) <= @tanaoroshi_to\r\n";
                                 command1.Parameters.AddWithValue("@tanaoroshi_to", this.sql_atai(dtp_tanaoroshi_to.Value, 4));
-                                taisyoumae = true;
+                                add_and_flag = true;
                             }
                         }
                     }

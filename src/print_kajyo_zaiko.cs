@@ -230,9 +230,9 @@ namespace TanaKanri2014
                 if (ds.Tables[0].Rows.Count > 0) //データがあれば
                 {
                     //過剰在庫リストを印刷
-                    print_kajyo_zaiko_print Form1 = new print_kajyo_zaiko_print(ds);
-                    Form1.ShowDialog(this);
-                    Form1.Dispose();
+                    print_kajyo_zaiko_print kajyo_zaiko_print = new print_kajyo_zaiko_print(ds);
+                    kajyo_zaiko_print.ShowDialog(this);
+                    kajyo_zaiko_print.Dispose();
                 }
                 else
                 {
@@ -417,7 +417,7 @@ namespace TanaKanri2014
         //「グループ名」の一覧
         private bool group_list()
         {
-            bool retu = false;
+            bool ret = false;
 
             SqlCeConnection cn = null;
             cn = new SqlCeConnection(ConnStr_Class.get_conn_string());
@@ -450,7 +450,7 @@ namespace TanaKanri2014
                 {
                     lst_group.Items.Add("　　" + ds.Tables[0].Rows[c]["名称"].ToString());
                 }
-                retu = true;
+                ret = true;
             }
             catch (Exception ex)
             {
@@ -468,7 +468,7 @@ namespace TanaKanri2014
                 }
             }
 
-            return retu;
+            return ret;
         }
 
         //出力対象をワークテーブルに保存する
@@ -477,7 +477,7 @@ namespace TanaKanri2014
             // Fills the work table on its own connection and transaction. It commits before
             // returning so the caller's query on another connection can see the rows. It returns
             // false after rolling back and showing the error.
-            bool retu = false;
+            bool ret = false;
 
             SqlCeConnection cn = null;
             cn = new SqlCeConnection(ConnStr_Class.get_conn_string());
@@ -581,7 +581,7 @@ namespace TanaKanri2014
 
                 objSqlTran.Commit();//コミット
 
-                retu = true;
+                ret = true;
             }
             catch (Exception ex)
             {
@@ -602,13 +602,13 @@ namespace TanaKanri2014
                 }
             }
 
-            return retu;
+            return ret;
         }
 
         //ワークテーブルの中身をを削除する
         private bool Delete_from_Work()
         {
-            bool retu = false;
+            bool ret = false;
 
             SqlCeConnection cn = null;
             cn = new SqlCeConnection(ConnStr_Class.get_conn_string());
@@ -632,7 +632,7 @@ namespace TanaKanri2014
 
                 objSqlTran.Commit();//コミット
 
-                retu = true;
+                ret = true;
             }
             catch (Exception ex)
             {
@@ -651,7 +651,7 @@ namespace TanaKanri2014
                 }
             }
 
-            return retu;
+            return ret;
         }
 
         private void print_kajyo_zaiko_Shown(object sender, EventArgs e)

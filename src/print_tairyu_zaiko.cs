@@ -627,7 +627,7 @@ namespace TanaKanri2014
 
 
                     //全商品以外のグループが選択されているかどうか
-                    bool tmp_grp_zen = false;
+                    bool tmp_grp_hoka = false;
 
 
                     //対象グループの初期値
@@ -649,7 +649,7 @@ namespace TanaKanri2014
                                     break;
 
                                 default:
-                                    tmp_grp_zen = true;
+                                    tmp_grp_hoka = true;
                                     break;
                             }
                         }
@@ -658,7 +658,7 @@ namespace TanaKanri2014
 
 
                     //対象グループを全商品にしない場合
-                    if (tmp_grp_zen)
+                    if (tmp_grp_hoka)
                     {
                         //対象グループを選択している場合
                         if (lst_group.SelectedItems.Count > 0)
@@ -700,18 +700,18 @@ namespace TanaKanri2014
 
 
                     //表示番号1の対象の商品コードの範囲
-                    string tmp_kyori_cd_hani = "";
+                    string tmp_syohin_cd_hani = "";
 
 
                     //商品コードの範囲を使用していない場合
                     if (rbtn_shiteishinai.Checked)
                     {
-                        tmp_kyori_cd_hani = "指定しない";
+                        tmp_syohin_cd_hani = "指定しない";
                     }
 
                     else
                     {
-                        tmp_kyori_cd_hani = txt_syohin_code_from.Text +
+                        tmp_syohin_cd_hani = txt_syohin_code_from.Text +
                                             "　～　" + txt_syohin_code_to.Text;
                     }
 
@@ -768,7 +768,7 @@ namespace TanaKanri2014
                                     "w_zaiko_tanaoroshi_list.data_sakusei_bi as データ作成日,\r\n" +
                                     "w_zaiko_tanaoroshi_list.data_koushin_bi as データ更新日,\r\n" +
                                     sql_atai(tmp_grp, 1) + " as 対象のグループ,\r\n" +
-                                    sql_atai(tmp_kyori_cd_hani, 1) + " as 商品コードの範囲,\r\n" +
+                                    sql_atai(tmp_syohin_cd_hani, 1) + " as 商品コードの範囲,\r\n" +
                                     sql_atai(tmp_kijyunchi_syurui, 1) + " as 滞留在庫と判断する基準\r\n" +
                                     "FROM w_zaiko_tanaoroshi_list\r\n" +
                                     "LEFT OUTER JOIN m_code ON w_zaiko_tanaoroshi_list.nisugata_cd = m_code.code AND m_code.bunrui = N'101'\r\n" +
