@@ -97,10 +97,9 @@ namespace TanaKanri2014
                         // adds two grid rows.
                         if (ds.Tables[0].Rows.Count > 0)
                         {
-                            DataTable dt = new DataTable();
                             // The grid is bound to the table built in set_DGV, so adding a row
                             // here shows it at once.
-                            dt = (DataTable)dgv_ichiran.DataSource;
+                            DataTable dt = (DataTable)dgv_ichiran.DataSource;
                             DataRow dr = dt.NewRow();
                             dr["商品コード"] = ds.Tables[0].Rows[0]["商品コード"].ToString();
                             dr["ＪＡＮコード"] = ds.Tables[0].Rows[0]["ＪＡＮコード"].ToString();
@@ -461,7 +460,7 @@ namespace TanaKanri2014
         private bool Hozon_to_DB()
         {
             bool ret = false;
-            bool kyakusu = false;
+            bool kakunin_flg = false;
             //採番用番号
             long no = 0;
 
@@ -490,7 +489,7 @@ namespace TanaKanri2014
                     //最初の採番
                     no = 1;
                 }
-                kyakusu = true;
+                kakunin_flg = true;
 
             }
             catch (Exception ex)
@@ -500,13 +499,13 @@ namespace TanaKanri2014
             finally
             {
                 // ここで終わるときは接続を閉じる
-                if (!kyakusu)
+                if (!kakunin_flg)
                 {
                     conn.Close();
                     conn.Dispose();
                 }
             }
-            if (!kyakusu)
+            if (!kakunin_flg)
             {
                 return false;
             }
@@ -555,10 +554,10 @@ namespace TanaKanri2014
 
                             cmd.ExecuteNonQuery();
                             //現在庫数を増やさねば……（データベースの在庫に足すので、同じ商品の行が続いてもそれぞれ足す）
-                            int hensu = int.Parse(dgv_ichiran.Rows[i].Cells["入荷数量"].Value.ToString());
+                            int nyuka_suryou = int.Parse(dgv_ichiran.Rows[i].Cells["入荷数量"].Value.ToString());
 
                             cmd.CommandText = "UPDATE m_syohin SET\r\n" +
-                                                "zaiko_suryou = zaiko_suryou + " + sql_atai(hensu, 2) + ",\r\n" +
+                                                "zaiko_suryou = zaiko_suryou + " + sql_atai(nyuka_suryou, 2) + ",\r\n" +
                                                 "saisyu_zaiko_hendou_bi = " + sql_atai(DateTime.Now, 3) + ",\r\n" +
                                                 "data_koushin_bi = " + sql_atai(DateTime.Now, 3) + "\r\n" +
                                                 "WHERE\r\n" +
@@ -614,8 +613,7 @@ namespace TanaKanri2014
             if (Delete_from_DB())
             {
                 //dgvに表示しているデータをすべて削除する = データに接続しているデータソースを全消去する
-                DataTable dt = new DataTable();
-                dt = (DataTable)dgv_ichiran.DataSource;
+                DataTable dt = (DataTable)dgv_ichiran.DataSource;
                 // Clearing the bound table also empties the grid, including rows not yet saved.
                 dt.Clear();
                 //完了メッセ
@@ -632,7 +630,7 @@ namespace TanaKanri2014
         private bool Delete_from_DB()
         {
             bool ret = false;
-            bool kyakusu = false;
+            bool kakunin_flg = false;
 
             //入荷個別情報を消すには`入荷情報のデータがいるので先に入荷データが有るか確認
             SqlCeConnection conn = new SqlCeConnection(ConnStr_Class.get_conn_string());
@@ -653,7 +651,7 @@ namespace TanaKanri2014
                 }
                 else 
                 {
-                    kyakusu = true;
+                    kakunin_flg = true;
                 }
             }
             catch(Exception ex)
@@ -663,13 +661,13 @@ namespace TanaKanri2014
             finally
             {
                 // ここで終わるときは接続を閉じる
-                if (!kyakusu)
+                if (!kakunin_flg)
                 {
                     conn.Close();
                     conn.Dispose();
                 }
             }
-            if (!kyakusu)
+            if (!kakunin_flg)
             {
                 return false;
             }

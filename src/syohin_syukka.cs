@@ -99,14 +99,11 @@ namespace TanaKanri2014
                         {
                             //商品のレコードが見つかったとき
 
-                            int row_ct;  //行数
-
                             //表示用テーブルの宣言
-                            DataTable dt2 = new DataTable();
                             // The grid is bound to the DataTable built in set_DGV, so the scanned
                             // row is added to that table and must carry its column names; the
                             // product columns it lacks (group, packing, cost) are not copied.
-                            dt2 = (DataTable)dgv_ichiran.DataSource;
+                            DataTable dt2 = (DataTable)dgv_ichiran.DataSource;
 
                             //行の追加
                             DataRow dr2 = dt2.NewRow();
@@ -238,7 +235,7 @@ namespace TanaKanri2014
         /// </summary>
         private bool set_DGV()
         {
-            bool conn_db = false;
+            bool ret = false;
 
             // 接続文字列を使用して、SQL接続クラスのインスタンス化
             SqlCeConnection cn = new SqlCeConnection(ConnStr_Class.get_conn_string());
@@ -305,7 +302,7 @@ namespace TanaKanri2014
                     dgv_ichiran.CurrentCell = dgv_ichiran[5, 0];
                 }
 
-                conn_db = true;
+                ret = true;
             }
             catch (Exception ex)
             {
@@ -321,7 +318,7 @@ namespace TanaKanri2014
                 }
             }
 
-            return conn_db;
+            return ret;
         }
 
         /// <summary>
@@ -502,7 +499,7 @@ namespace TanaKanri2014
 
             //2015/07/22 追加　新規作成対応
             bool ret_t1 = false;
-            Int64 new_no000 = 0;
+            Int64 new_no = 0;
 
             //SQLSERVER接続
             SqlCeConnection cn = new SqlCeConnection(ConnStr_Class.get_conn_string());
@@ -528,14 +525,14 @@ namespace TanaKanri2014
                 if (!string.IsNullOrEmpty(ds11.Tables[0].Rows[0][0].ToString()))
                 {
                     //値が0以上の数値のとき
-                    if (Int64.TryParse(ds11.Tables[0].Rows[0][0].ToString(), out new_no000) == false)
+                    if (Int64.TryParse(ds11.Tables[0].Rows[0][0].ToString(), out new_no) == false)
                     {
-                        new_no000 = 1;
+                        new_no = 1;
                     }
                 }
                 else
                 {
-                    new_no000 = 1;
+                    new_no = 1;
                 }
 
                 ret_t1 = true;
@@ -583,7 +580,7 @@ namespace TanaKanri2014
                         if (string.IsNullOrEmpty(dgv_ichiran.Rows[i].Cells["番号"].Value.ToString()))
                         {
                             //取得したnoから入力するよう入力してもらう
-                            dgv_ichiran.Rows[i].Cells["番号"].Value = new_no000;
+                            dgv_ichiran.Rows[i].Cells["番号"].Value = new_no;
                             saiban_gyou.Add(i);
 
                             cm1.CommandText = "INSERT INTO t_syukka (\r\n" +
@@ -611,11 +608,11 @@ namespace TanaKanri2014
                             cm1.ExecuteNonQuery();
 
                             //在庫数の計算（データベースの在庫から引くので、同じ商品の行が続いてもそれぞれ引く）
-                            int zaiko_suu000 = int.Parse(dgv_ichiran.Rows[i].Cells["出荷数量"].Value.ToString());
+                            int syukka_suryou = int.Parse(dgv_ichiran.Rows[i].Cells["出荷数量"].Value.ToString());
 
                             //商品の日付更新と在庫数量計算
                             cm1.CommandText = "UPDATE m_syohin SET\r\n" +
-                                                       "zaiko_suryou = zaiko_suryou - " + sql_atai(zaiko_suu000, 2) + ",\r\n" +
+                                                       "zaiko_suryou = zaiko_suryou - " + sql_atai(syukka_suryou, 2) + ",\r\n" +
                                                        "saisyu_zaiko_hendou_bi = " + sql_atai(reg_date, 3) + ",\r\n" +
                                                        "data_koushin_bi = " + sql_atai(reg_date, 3) + "\r\n" +
                                                        "WHERE\r\n" +
@@ -625,7 +622,7 @@ namespace TanaKanri2014
                             cm1.ExecuteNonQuery();
 
                             //次のnoの検索用
-                            new_no000++;
+                            new_no++;
                         }
                     }
                 }
@@ -675,8 +672,7 @@ namespace TanaKanri2014
             if (Delete_from_DB())
             {
 
-                DataTable dt = new DataTable();
-                dt = (DataTable)dgv_ichiran.DataSource;
+                DataTable dt = (DataTable)dgv_ichiran.DataSource;
 
                 //行のクリア
                 dt.Clear();

@@ -83,8 +83,7 @@ namespace TanaKanri2014
                             //取得データがあるかチェック
                             if (ds.Tables[0].Rows.Count > 0)
                             {
-                                DataTable dt = new DataTable();
-                                dt = (DataTable)this.dgv_ichiran.DataSource;
+                                DataTable dt = (DataTable)this.dgv_ichiran.DataSource;
                                 // A new row is appended to the grid's bound table. The same
                                 // product scanned twice gives two rows, and each is saved on
                                 // confirm.
@@ -631,8 +630,7 @@ namespace TanaKanri2014
             // yet confirmed are discarded as well.
             if (Delete_from_DB())
             {
-                DataTable dt = new DataTable();
-                dt = (DataTable)this.dgv_ichiran.DataSource;
+                DataTable dt = (DataTable)this.dgv_ichiran.DataSource;
                 dt.Clear();
 
                 MessageBox.Show(this, "棚卸確定データを削除しました。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -757,13 +755,13 @@ namespace TanaKanri2014
             {
                 // When this folder exists, the chosen file is copied into it. Otherwise it goes to
                 // the working directory. The source file is deleted after a successful copy.
-                string SrcDB = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "EVNENIA.JP", "棚卸管理システム") + System.IO.Path.DirectorySeparatorChar; //元の共有フォルダ
+                string work_dir = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "EVNENIA.JP", "棚卸管理システム") + System.IO.Path.DirectorySeparatorChar; //作業フォルダ
 
-                if (System.IO.Directory.Exists(SrcDB))
+                if (System.IO.Directory.Exists(work_dir))
                 {
                     if (System.IO.File.Exists(FilePath))
                     {
-                        System.IO.File.Copy(FilePath, SrcDB + "up_tanakanri.db", true);
+                        System.IO.File.Copy(FilePath, work_dir + "up_tanakanri.db", true);
                         System.IO.File.Delete(FilePath);
                     }
                     else MessageBox.Show(this, "共有フォルダが見つかりません。\nシステム設定を確認してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -785,12 +783,12 @@ namespace TanaKanri2014
 
             // The SQLite read runs even if the copy step failed or found no file. It reads
             // whatever database get_conn_string3 points at.
-            using (System.Data.SQLite.SQLiteConnection sqlCeConnection1 = new System.Data.SQLite.SQLiteConnection(ConnStr_Class.get_conn_string3()))
+            using (System.Data.SQLite.SQLiteConnection sqliteConnection1 = new System.Data.SQLite.SQLiteConnection(ConnStr_Class.get_conn_string3()))
             {
                 try
                 {
                     //処理中のSQLデータベース接続をエラー時に閉じるようにして開く
-                    sqlCeConnection1.Open();
+                    sqliteConnection1.Open();
 
                     //動的SQL文格納用
                     string sql = "";
@@ -808,7 +806,7 @@ namespace TanaKanri2014
 
                     DataSet ds = new DataSet();
 
-                    using (System.Data.SQLite.SQLiteDataAdapter da = new System.Data.SQLite.SQLiteDataAdapter(sql, sqlCeConnection1))
+                    using (System.Data.SQLite.SQLiteDataAdapter da = new System.Data.SQLite.SQLiteDataAdapter(sql, sqliteConnection1))
                     {
                         //データアダプタにてデータセットテーブルを初期化
                         da.Fill(ds);
@@ -821,8 +819,7 @@ namespace TanaKanri2014
                         // like scanned ones.
                         for(int i = 0; i < ds.Tables[0].Rows.Count; i++)
                         {
-                            DataTable dt = new DataTable();
-                            dt = (DataTable)this.dgv_ichiran.DataSource;
+                            DataTable dt = (DataTable)this.dgv_ichiran.DataSource;
                             DataRow dr = dt.NewRow();
 
                             dr["商品コード"] = ds.Tables[0].Rows[i]["商品コード"].ToString();
@@ -857,7 +854,7 @@ namespace TanaKanri2014
                 finally
                 {
                     //データベース接続を閉じる
-                    sqlCeConnection1.Close();
+                    sqliteConnection1.Close();
                 }
             }
         }
