@@ -25,11 +25,11 @@ namespace TanaKanri2014
         public string searched_syohin_code = "";            //画面から戻る検索値：商品コード
         public string searched_jan_code = "";               //画面から戻る検索値：JANコード
         public string searched_syohin_name = "";         //画面から戻る検索値：商品名
-        public string searched_zaiko_suryoue = "";          //画面から戻る検索値：在庫数量
+        public string searched_zaiko_suryou = "";          //画面から戻る検索値：在庫数量
         public string searched_genka = "";          //画面から戻る検索値：原価
-        public string searched_tekisei_zaiko_suryoue = "";          //画面から戻る検索値：適正在庫数量
-        public string searched_groupe = "";          //画面から戻る検索値：グループ名
-        public string searched_nisugatae = "";          //画面から戻る検索値：荷姿
+        public string searched_tekisei_zaiko_suryou = "";          //画面から戻る検索値：適正在庫数量
+        public string searched_group = "";          //画面から戻る検索値：グループ名
+        public string searched_nisugata = "";          //画面から戻る検索値：荷姿
         public syohin_kensaku()
         {
             InitializeComponent();
@@ -69,7 +69,7 @@ namespace TanaKanri2014
             }
 
             //ユーザー検索条件
-            this.txt_user_sercarch_jyouken.Text = this.user_search_jyouken;
+            this.txt_user_search_jyouken.Text = this.user_search_jyouken;
 
             //カーソルを通常に戻す
             Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -447,11 +447,11 @@ namespace TanaKanri2014
             this.searched_syohin_code = this.dgv_ichiran.CurrentRow.Cells["商品コード"].Value.ToString();
             this.searched_jan_code = this.dgv_ichiran.CurrentRow.Cells["ＪＡＮコード"].Value.ToString();
             this.searched_syohin_name = this.dgv_ichiran.CurrentRow.Cells["商品名"].Value.ToString();
-            this.searched_zaiko_suryoue = this.dgv_ichiran.CurrentRow.Cells["在庫数量"].Value.ToString();
+            this.searched_zaiko_suryou = this.dgv_ichiran.CurrentRow.Cells["在庫数量"].Value.ToString();
             this.searched_genka = this.dgv_ichiran.CurrentRow.Cells["原価"].Value.ToString();
-            this.searched_tekisei_zaiko_suryoue = this.dgv_ichiran.CurrentRow.Cells["適正在庫数量"].Value.ToString();
-            this.searched_groupe = this.dgv_ichiran.CurrentRow.Cells["グループ名"].Value.ToString();
-            this.searched_nisugatae = this.dgv_ichiran.CurrentRow.Cells["荷姿"].Value.ToString();
+            this.searched_tekisei_zaiko_suryou = this.dgv_ichiran.CurrentRow.Cells["適正在庫数量"].Value.ToString();
+            this.searched_group = this.dgv_ichiran.CurrentRow.Cells["グループ名"].Value.ToString();
+            this.searched_nisugata = this.dgv_ichiran.CurrentRow.Cells["荷姿"].Value.ToString();
 
 
             //閉じる
@@ -470,11 +470,11 @@ namespace TanaKanri2014
             this.searched_syohin_code = this.dgv_ichiran.CurrentRow.Cells["商品コード"].Value.ToString();
             this.searched_jan_code = this.dgv_ichiran.CurrentRow.Cells["ＪＡＮコード"].Value.ToString();
             this.searched_syohin_name = this.dgv_ichiran.CurrentRow.Cells["商品名"].Value.ToString();
-            this.searched_zaiko_suryoue = this.dgv_ichiran.CurrentRow.Cells["在庫数量"].Value.ToString();
+            this.searched_zaiko_suryou = this.dgv_ichiran.CurrentRow.Cells["在庫数量"].Value.ToString();
             this.searched_genka = this.dgv_ichiran.CurrentRow.Cells["原価"].Value.ToString();
-            this.searched_tekisei_zaiko_suryoue = this.dgv_ichiran.CurrentRow.Cells["適正在庫数量"].Value.ToString();
-            this.searched_groupe = this.dgv_ichiran.CurrentRow.Cells["グループ名"].Value.ToString();
-            this.searched_nisugatae = this.dgv_ichiran.CurrentRow.Cells["荷姿"].Value.ToString();
+            this.searched_tekisei_zaiko_suryou = this.dgv_ichiran.CurrentRow.Cells["適正在庫数量"].Value.ToString();
+            this.searched_group = this.dgv_ichiran.CurrentRow.Cells["グループ名"].Value.ToString();
+            this.searched_nisugata = this.dgv_ichiran.CurrentRow.Cells["荷姿"].Value.ToString();
 
             //閉じる
             this.Close();
@@ -483,33 +483,33 @@ namespace TanaKanri2014
 
         private void syohin_kensaku_Resize(object sender, EventArgs e)
         {
-            int txt_move_x = 0;
-            int txt_move_y = 0;
+            int move_x = 0;
+            int move_y = 0;
 
             // 900×580 is the reference size. Any extra width and height goes to the grid and to
             // the controls anchored right or bottom. For example, a width of 1000 gives a grid
             // width of 719.
-            txt_move_x = this.Size.Width - 900;
-            txt_move_y = this.Size.Height - 580;
+            move_x = this.Size.Width - 900;
+            move_y = this.Size.Height - 580;
 
             // Clamped at zero so that controls never shrink or move left or up from their designed
             // layout.
-            if (txt_move_x < 0)
+            if (move_x < 0)
             {
-                txt_move_x = 0;
+                move_x = 0;
             }
 
-            if (txt_move_y < 0)
+            if (move_y < 0)
             {
-                txt_move_y = 0;
+                move_y = 0;
             }
 
-            this.dgv_ichiran.Size = new System.Drawing.Size(619 + txt_move_x, 390 + txt_move_y);
-            this.lst_group.Size = new System.Drawing.Size(201, 388 + txt_move_y);
-            this.lbl_user_sercarch.Location = new System.Drawing.Point(402 + txt_move_x, 26);
-            this.txt_user_sercarch_jyouken.Location = new System.Drawing.Point(517 + txt_move_x, 23);
-            this.btn_ok.Location = new System.Drawing.Point(635 + txt_move_x, 477 + txt_move_y);
-            this.btn_cancel.Location = new System.Drawing.Point(761 + txt_move_x, 477 + txt_move_y);
+            this.dgv_ichiran.Size = new System.Drawing.Size(619 + move_x, 390 + move_y);
+            this.lst_group.Size = new System.Drawing.Size(201, 388 + move_y);
+            this.lbl_user_search.Location = new System.Drawing.Point(402 + move_x, 26);
+            this.txt_user_search_jyouken.Location = new System.Drawing.Point(517 + move_x, 23);
+            this.btn_ok.Location = new System.Drawing.Point(635 + move_x, 477 + move_y);
+            this.btn_cancel.Location = new System.Drawing.Point(761 + move_x, 477 + move_y);
         }
 
         private void lst_group_SelectedIndexChanged(object sender, EventArgs e)
@@ -580,8 +580,8 @@ namespace TanaKanri2014
             this.btn_ok = new System.Windows.Forms.Button();
             this.lab_title = new System.Windows.Forms.Label();
             this.pic_title = new System.Windows.Forms.PictureBox();
-            this.lbl_user_sercarch = new System.Windows.Forms.Label();
-            this.txt_user_sercarch_jyouken = new System.Windows.Forms.TextBox();
+            this.lbl_user_search = new System.Windows.Forms.Label();
+            this.txt_user_search_jyouken = new System.Windows.Forms.TextBox();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
             this.lst_group = new System.Windows.Forms.ListBox();
@@ -648,22 +648,22 @@ namespace TanaKanri2014
             this.pic_title.TabIndex = 80;
             this.pic_title.TabStop = false;
             // 
-            // lbl_user_sercarch
+            // lbl_user_search
             // 
-            this.lbl_user_sercarch.AutoSize = true;
-            this.lbl_user_sercarch.Location = new System.Drawing.Point(402, 26);
-            this.lbl_user_sercarch.Name = "lbl_user_sercarch";
-            this.lbl_user_sercarch.Size = new System.Drawing.Size(99, 12);
-            this.lbl_user_sercarch.TabIndex = 1;
-            this.lbl_user_sercarch.Text = "ユーザー検索条件：";
+            this.lbl_user_search.AutoSize = true;
+            this.lbl_user_search.Location = new System.Drawing.Point(402, 26);
+            this.lbl_user_search.Name = "lbl_user_search";
+            this.lbl_user_search.Size = new System.Drawing.Size(99, 12);
+            this.lbl_user_search.TabIndex = 1;
+            this.lbl_user_search.Text = "ユーザー検索条件：";
             // 
-            // txt_user_sercarch_jyouken
+            // txt_user_search_jyouken
             // 
-            this.txt_user_sercarch_jyouken.Location = new System.Drawing.Point(517, 23);
-            this.txt_user_sercarch_jyouken.Name = "txt_user_sercarch_jyouken";
-            this.txt_user_sercarch_jyouken.ReadOnly = true;
-            this.txt_user_sercarch_jyouken.Size = new System.Drawing.Size(286, 19);
-            this.txt_user_sercarch_jyouken.TabIndex = 2;
+            this.txt_user_search_jyouken.Location = new System.Drawing.Point(517, 23);
+            this.txt_user_search_jyouken.Name = "txt_user_search_jyouken";
+            this.txt_user_search_jyouken.ReadOnly = true;
+            this.txt_user_search_jyouken.Size = new System.Drawing.Size(286, 19);
+            this.txt_user_search_jyouken.TabIndex = 2;
             // 
             // statusStrip1
             // 
@@ -699,8 +699,8 @@ namespace TanaKanri2014
             this.ClientSize = new System.Drawing.Size(884, 541);
             this.Controls.Add(this.lst_group);
             this.Controls.Add(this.statusStrip1);
-            this.Controls.Add(this.txt_user_sercarch_jyouken);
-            this.Controls.Add(this.lbl_user_sercarch);
+            this.Controls.Add(this.txt_user_search_jyouken);
+            this.Controls.Add(this.lbl_user_search);
             this.Controls.Add(this.lab_title);
             this.Controls.Add(this.pic_title);
             this.Controls.Add(this.btn_cancel);
@@ -729,8 +729,8 @@ namespace TanaKanri2014
         private System.Windows.Forms.Button btn_ok;
         private System.Windows.Forms.Label lab_title;
         private System.Windows.Forms.PictureBox pic_title;
-        private System.Windows.Forms.Label lbl_user_sercarch;
-        private System.Windows.Forms.TextBox txt_user_sercarch_jyouken;
+        private System.Windows.Forms.Label lbl_user_search;
+        private System.Windows.Forms.TextBox txt_user_search_jyouken;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
         private System.Windows.Forms.ListBox lst_group;

@@ -52,11 +52,11 @@ namespace TanaKanri2014
             txt_syohin_cd.Text = kensakuForm.searched_syohin_code;
             txt_jan_cd.Text = kensakuForm.searched_jan_code;
             txt_syohin_name.Text = kensakuForm.searched_syohin_name;
-            code_sentaku(cmb_group, kensakuForm.searched_groupe);
-            code_sentaku(cmb_nisugata, kensakuForm.searched_nisugatae);
-            txt_zaiko_suryou.Text = kensakuForm.searched_zaiko_suryoue;
+            code_sentaku(cmb_group, kensakuForm.searched_group);
+            code_sentaku(cmb_nisugata, kensakuForm.searched_nisugata);
+            txt_zaiko_suryou.Text = kensakuForm.searched_zaiko_suryou;
             txt_genka.Text = kensakuForm.searched_genka;
-            txt_tekisei_zaiko_suryou.Text = kensakuForm.searched_tekisei_zaiko_suryoue;
+            txt_tekisei_zaiko_suryou.Text = kensakuForm.searched_tekisei_zaiko_suryou;
         }
 
         /// <summary>
