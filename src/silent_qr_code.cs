@@ -60,8 +60,8 @@ namespace TanaKanri2014
             // group).
             tmpList = al[0].ToString().Replace("[Group]:", "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             //印刷方法（4行目）
-            string[] hozon;
-            hozon = al[3].ToString().Replace("[Print]:", "").Split(',');
+            string[] print_naiyou;
+            print_naiyou = al[3].ToString().Replace("[Print]:", "").Split(',');
 
 
 
@@ -124,7 +124,7 @@ namespace TanaKanri2014
                     "w_qr_code_list.data_sakusei_bi as データ作成日,\r\n" +
                     "w_qr_code_list.data_koushin_bi as データ更新日,\r\n" +
                     "w_qr_code_list.qr_code_picture_path as ＱＲコード画像パス,\r\n" +
-                    sql_atai(hozon[0], 1) + " as 表示内容\r\n" +
+                    sql_atai(print_naiyou[0], 1) + " as 表示内容\r\n" +
                     "FROM w_qr_code_list\r\n" +
                     "LEFT OUTER JOIN m_code ON w_qr_code_list.nisugata_cd = m_code.code AND m_code.bunrui = N'101'\r\n" +
                     "LEFT OUTER JOIN m_code AS m_code_1 ON w_qr_code_list.group_cd = m_code_1.code AND m_code_1.bunrui = N'100'\r\n" +
@@ -186,9 +186,9 @@ namespace TanaKanri2014
                     if (ds.Tables[0].Rows.Count > 0)
                     {
                         //印刷
-                        silent_qr_code_print dgpq;
-                        dgpq = new silent_qr_code_print(ds);
-                        if (!dgpq.silent_qr_code_print_start())
+                        silent_qr_code_print qr_print;
+                        qr_print = new silent_qr_code_print(ds);
+                        if (!qr_print.silent_qr_code_print_start())
                         {
                             //印刷処理中のエラーメッセージ
                             MessageBox.Show(this, "印刷処理中にエラーが発生しました。", "ＱＲコードの印刷要求", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -285,10 +285,10 @@ namespace TanaKanri2014
                 Cm.ExecuteNonQuery();
 
                 //「..\Documents\TanaKanri2014\QRコードイメージデータ\qr_商品コード.png」から画像ファイルのパスを作る
-                string filter, picture_file_path;
-                filter = System.Environment.GetFolderPath(
+                string my_document_path, picture_file_path;
+                my_document_path = System.Environment.GetFolderPath(
                 Environment.SpecialFolder.Personal);
-                picture_file_path = Path.Combine(filter, "TanaKanri2014", "QRコードイメージデータ", "qr_");
+                picture_file_path = Path.Combine(my_document_path, "TanaKanri2014", "QRコードイメージデータ", "qr_");
 
                 sql = "INSERT INTO w_qr_code_list\r\n(\r\n" +
                 "syohin_cd,\r\njan_cd,\r\nsyohin_name,\r\ngroup_cd,\r\nnisugata_cd,\r\nzaiko_suryou," +
@@ -404,10 +404,10 @@ namespace TanaKanri2014
                 MessageBox.Show(this, "印刷用画像データを削除している間、しばらく画面が閉じません。\r\nそのままでお待ちください。", "ＱＲコードの印刷要求", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Cursor.Current = Cursors.WaitCursor;
 
-                string filter, picture_folder_path;
-                filter = System.Environment.GetFolderPath(
+                string my_document_path, picture_folder_path;
+                my_document_path = System.Environment.GetFolderPath(
                 Environment.SpecialFolder.Personal);
-                picture_folder_path = Path.Combine(filter, "TanaKanri2014", "QRコードイメージデータ");
+                picture_folder_path = Path.Combine(my_document_path, "TanaKanri2014", "QRコードイメージデータ");
                 // Every .png file in the folder is deleted, not only the images made for this
                 // request.
                 string[] files = Directory.GetFiles(picture_folder_path, "*.png");
