@@ -604,7 +604,7 @@ namespace TanaKanri2014
                 case 4:
                     DateTime dt = DateTime.Parse(atai.ToString());
 
-                    ret = "'" + dt.ToShortDateString().ToString() + "'";
+                    ret = "'" + dt.ToShortDateString() + "'";
                     break;
                 default:
                     ret = "'" + atai.ToString().Replace("'", "''") + "'";

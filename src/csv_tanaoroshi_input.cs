@@ -58,10 +58,9 @@ namespace TanaKanri2014
             readData = new System.Collections.ArrayList();
             //ファイルを開く
             //textFieldParserオブジェクトの取得
-            string strInFilePath = filepath;
             // Code page 932 is Shift_JIS. The file must be in that encoding, or the Japanese
             // header names will not match the check below.
-            Microsoft.VisualBasic.FileIO.TextFieldParser tfp = new Microsoft.VisualBasic.FileIO.TextFieldParser(strInFilePath, System.Text.Encoding.GetEncoding(932));
+            Microsoft.VisualBasic.FileIO.TextFieldParser tfp = new Microsoft.VisualBasic.FileIO.TextFieldParser(filepath, System.Text.Encoding.GetEncoding(932));
             tfp.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
             tfp.Delimiters = new string[] { "," };
             // Quoted fields may contain commas. TrimWhiteSpace already trims each field, so the
@@ -346,7 +345,7 @@ namespace TanaKanri2014
             // the header.
             lbl_torikomi_kensu.Text = dt.Rows.Count.ToString();
 
-            int i3 = 0;
+            int error_kensu = 0;
 
             // A row counts as an error by the "エラー" prefix of its status, not by err_flg. err_flg
             // only reflects the last row processed or a thrown exception.
@@ -354,17 +353,17 @@ namespace TanaKanri2014
             {
                 if (dt.Rows[i2]["ステータス"].ToString().StartsWith("エラー"))
                 {
-                    i3 = i3 + 1;
+                    error_kensu = error_kensu + 1;
                 }
             }
-            lbl_error_kensu.Text = i3.ToString();
+            lbl_error_kensu.Text = error_kensu.ToString();
 
             dgv_ichiran.DataSource = dt;
 
 
             // err_flg is reset at the start of each row, so the error count decides the message
             // as well.
-            if (err_flg || i3 > 0)
+            if (err_flg || error_kensu > 0)
             {
                 MessageBox.Show(this, "商品在庫データの取り込みでエラーが発生しました。\r\n次画面でエラーの内容を確認してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -611,7 +610,7 @@ namespace TanaKanri2014
                     DateTime d = DateTime.Parse(atai.ToString());
                     // The short date format follows the current culture. Mode 4 is not used in
                     // this file.
-                    rtn = "'" + d.ToShortDateString().ToString() + "'";
+                    rtn = "'" + d.ToShortDateString() + "'";
                     break;
                 default:
                     rtn = "'" + atai.ToString().Replace("'", "''") + "'";

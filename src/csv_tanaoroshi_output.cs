@@ -670,7 +670,7 @@ where_group +
                     // Mode 4 goes through the short date string of the current culture, so the
                     // parameter text depends on the Windows date format.
                     DateTime hiduke = DateTime.Parse(atai.ToString());
-                    ret = hiduke.ToShortDateString().ToString();
+                    ret = hiduke.ToShortDateString();
                     break;
                 default:  // --> その他(数値以外だと判断)
                     ret = atai.ToString();

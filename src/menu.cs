@@ -154,7 +154,7 @@ namespace TanaKanri2014
 			conn_UNC();
 
 			// 接続されているレシートプリントの有無を確認
-			bool lret = get_printer_name();
+			get_printer_name();
 
 			// タイマー処理を開始する
 			timerDelegate = new TimerCallback(this.MyClock);
@@ -250,7 +250,7 @@ namespace TanaKanri2014
 				// WaitForExit so a full stdout pipe cannot block the child.
 				psInfo.Arguments = "use " + Properties.Settings.Default.Kyoyu_DRIVE + ": /delete";
 				Process p = Process.Start(psInfo);
-				string output = p.StandardOutput.ReadToEnd();
+				p.StandardOutput.ReadToEnd();
 				p.WaitForExit();
 
 			}catch (Exception ex)
@@ -277,7 +277,7 @@ namespace TanaKanri2014
 				Process p = Process.Start(psInfo);
 				// Reading stdout before waiting avoids a deadlock when the command writes more
 				// than the pipe buffer.
-				string output = p.StandardOutput.ReadToEnd();
+				p.StandardOutput.ReadToEnd();
 				p.WaitForExit();
 			}
 			catch (Exception ex)
@@ -555,7 +555,7 @@ namespace TanaKanri2014
 						// Mode 4 throws FormatException on text that is not a date, and
 						// ToShortDateString follows the current culture.
 						ld = DateTime.Parse(atai.ToString());
-						ret = "'" + ld.ToShortDateString().ToString() + "'";
+						ret = "'" + ld.ToShortDateString() + "'";
 						break;
 					default:
 						// その他

@@ -357,7 +357,7 @@ namespace TanaKanri2014
                     {
                         //印刷画面を開く（印刷）
                         print_barcode_print f = new print_barcode_print(Ds);
-                        f.ShowDialog((System.Windows.Forms.IWin32Window)this);
+                        f.ShowDialog(this);
                         f.Dispose();
                     }
                     else
@@ -529,7 +529,7 @@ namespace TanaKanri2014
                 case 4:
                     //yyyy-mm-dd 形式のYMD時刻文字列でクエリを実行できるデータベース用（SQLite で日付型を使用しているのでコチラが使える）
                     System.DateTime date = DateTime.Parse(atai.ToString());
-                    sql_str = "'" + date.ToShortDateString().ToString() + "'";
+                    sql_str = "'" + date.ToShortDateString() + "'";
                     break;
                 default:
                     //テキストフィールド用（the single quotation marks are appended at the beginning and the end of a string.）
@@ -761,12 +761,9 @@ namespace TanaKanri2014
                 string path_main = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 string path_folder = System.IO.Path.Combine(path_main, "TanaKanri2014", "バーコードイメージデータ");
 
-                string strFile = " ";
-
                 //ファイル数だけ繰り返し
-                foreach (string st in System.IO.Directory.GetFiles(path_folder, "*.png"))
+                foreach (string strFile in System.IO.Directory.GetFiles(path_folder, "*.png"))
                 {
-                    strFile = st;
                     System.IO.File.Delete(strFile);
                 }
 

@@ -290,7 +290,7 @@ namespace TanaKanri2014
                                 // The list entries carry a leading full-width space. Trim removes
                                 // it, so the text compared against m_code_1.meisyo is the bare
                                 // group name.
-                                jyouken += "m_code_1.meisyo = " + sql_atai(lst_group.SelectedItems[i].ToString().Trim(), 1) + "";
+                                jyouken += "m_code_1.meisyo = " + sql_atai(lst_group.SelectedItems[i].ToString().Trim(), 1);
                             }
                             if (!string.IsNullOrEmpty(jyouken))
                             {
@@ -547,7 +547,7 @@ namespace TanaKanri2014
                         // Mode 4 parses the value as a date and quotes it in the short date format
                         // of the current culture.
                         System.DateTime dd = System.DateTime.Parse(atai.ToString());
-                        ret = "'" + dd.ToShortDateString().ToString() + "'";
+                        ret = "'" + dd.ToShortDateString() + "'";
                         break;
                     default:
                         ret = "'" + atai.ToString().Replace("'", "''") + "'";
@@ -767,11 +767,9 @@ namespace TanaKanri2014
                 // On close, every .png file in the image folder is deleted, not only the ones made
                 // by this run.
                 string[] files = System.IO.Directory.GetFiles(img_folder, "*.png");
-                string filePath;
                 for (int i = 0; i < files.Length; i++)
                 {
-                    filePath = files[i];
-                    System.IO.File.Delete(filePath);
+                    System.IO.File.Delete(files[i]);
                 }
                 // マウスポインタを元に戻す
                 Cursor.Current = Cursors.Default;

@@ -361,7 +361,7 @@ namespace TanaKanri2014
                     break;
 
                 case 2: // INT
-                    sClean = "" + atai.ToString() + "";
+                    sClean = atai.ToString();
                     break;
 
                 case 3: // DB TEXT only - MEMO 使用不可
@@ -370,7 +370,7 @@ namespace TanaKanri2014
 
                 case 4: //日付のSQL文
                     System.DateTime d1 = DateTime.Parse(atai.ToString());
-                    sClean = "'" + d1.ToShortDateString().ToString() + "'";
+                    sClean = "'" + d1.ToShortDateString() + "'";
                     break;
 
                 default:

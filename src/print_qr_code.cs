@@ -117,7 +117,7 @@ namespace TanaKanri2014
 
 
                 DataSet ds = new DataSet();
-                using (SqlCeDataAdapter adapter = new SqlCeDataAdapter(sql.ToString(), conn))
+                using (SqlCeDataAdapter adapter = new SqlCeDataAdapter(sql, conn))
                 {
                     adapter.Fill(ds);
                 }
@@ -391,7 +391,7 @@ Properties.Settings.Default.Save();
 
 
 
-                using (SqlCeDataAdapter adapter = new SqlCeDataAdapter(sql.ToString(), conn))
+                using (SqlCeDataAdapter adapter = new SqlCeDataAdapter(sql, conn))
                 {
                     adapter.Fill(ds);
                 }
@@ -730,7 +730,7 @@ Properties.Settings.Default.Save();
 
                     DateTime date = DateTime.Parse(atai.ToString());
 
-                    return_str = "'" + date.ToShortDateString().ToString() + "'";
+                    return_str = "'" + date.ToShortDateString() + "'";
 
 
                     break;

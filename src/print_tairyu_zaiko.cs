@@ -305,7 +305,7 @@ namespace TanaKanri2014
                     System.DateTime tmpd = System.DateTime.Parse(atai.ToString());
                     // The date is written in the short date format of the current culture, so how
                     // the database reads it depends on that setting.
-                    ret = "'" + tmpd.ToShortDateString().ToString() + "'";
+                    ret = "'" + tmpd.ToShortDateString() + "'";
                     break;
 
 
@@ -887,7 +887,7 @@ namespace TanaKanri2014
         {
             //画面を閉じる前にユーザの設定を保存しておく
             TanaKanri2014.Properties.Settings.Default.tairyu_nissu =
-                txt_kijyunchi.Text.ToString();
+                txt_kijyunchi.Text;
 
 
             Properties.Settings.Default.Save();

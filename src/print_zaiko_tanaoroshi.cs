@@ -370,7 +370,7 @@ sql_atai(sel_tanaoroshi, 1) + " as 棚卸日の範囲\r\n" +
                     // exception reaches the caller. The output uses the current culture's short
                     // date form.
                     DateTime dt = DateTime.Parse(atai.ToString());
-                    syutu_atai = "'" + dt.ToShortDateString().ToString() + "'";
+                    syutu_atai = "'" + dt.ToShortDateString() + "'";
                     break;
                 default:
                     syutu_atai = "'" + atai.ToString().Replace("'", "''") + "'";

@@ -344,7 +344,7 @@ namespace TanaKanri2014
                     case 4:
                         //日付型のSQL文の値
                         DateTime dt = DateTime.Parse(atai.ToString());	//DateTime型にキャスト
-                        restr = "'" + dt.ToShortDateString().ToString() + "'";
+                        restr = "'" + dt.ToShortDateString() + "'";
                         break;
                     default:
                         //文字列型のSQL文の値

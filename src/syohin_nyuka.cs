@@ -84,7 +84,7 @@ namespace TanaKanri2014
                                         "data_sakusei_bi as データ作成日,\r\n" +
                                         "data_koushin_bi as データ更新日\r\n" +
                                         "FROM m_syohin\r\n" +
-                                        syouhin + "" +
+                                        syouhin +
                                         "ORDER BY syohin_cd\r\n";
 
                         DataSet ds = new DataSet();
@@ -338,7 +338,7 @@ namespace TanaKanri2014
                         // Mode 4 keeps only the short date; DateTime.Parse throws if the text is
                         // not a date.
                         DateTime dt = DateTime.Parse(atai.ToString());
-                        ret = "'" + dt.ToShortDateString().ToString() + "'";
+                        ret = "'" + dt.ToShortDateString() + "'";
                         break;
                     default:
                         ret = "'" + atai.ToString().Replace("'", "''") + "'";

@@ -357,7 +357,7 @@ namespace TanaKanri2014
                 case 4:
                     //日付
                     DateTime bidate = DateTime.Parse(atai.ToString());
-                    stratai = "'" + bidate.ToShortDateString().ToString() + "'";
+                    stratai = "'" + bidate.ToShortDateString() + "'";
                     break;
 
                 default:

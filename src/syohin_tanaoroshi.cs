@@ -326,7 +326,7 @@ namespace TanaKanri2014
                     //日付の場合
                 case 4:
                     DateTime dt = DateTime.Parse(atai.ToString());
-                    atai2 = "'" + dt.ToShortDateString().ToString() + "'";
+                    atai2 = "'" + dt.ToShortDateString() + "'";
                     break;
                 //デフォルトは文字列
                 default:

@@ -22,7 +22,7 @@ namespace TanaKanri2014
             Cursor.Current = Cursors.WaitCursor;
             // ProductVersion comes from the assembly's version attributes and replaces the
             // designer text.
-            this.Txt_Version.Text = "Version " + Application.ProductVersion.ToString();
+            this.Txt_Version.Text = "Version " + Application.ProductVersion;
             // Only the exact text OFF, written by licence registration, counts as registered. Any
             // other or unset value shows unregistered.
             if (TanaKanri2014.Properties.Settings.Default.TM == "OFF")
