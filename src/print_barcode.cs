@@ -515,11 +515,11 @@ namespace TanaKanri2014
             switch (mode)
             {
                 case 1:
-                    //テキストフィールド用（the single quotation marks are appended at the beginning and the end of a string.）
+                    //テキストフィールド用（文字列の前後にシングルクォーテーションを付ける）
                     sql_str = "'" + atai.ToString().Replace("'", "''") + "'";
                     break;
                 case 2:
-                    //数値型フィールド用（The single quotation mark is not added, and the character string of the numerical value is used as it is.）
+                    //数値型フィールド用（シングルクォーテーションを付けず、数値の文字列をそのまま使う）
                     sql_str = atai.ToString();
                     break;
                 case 3:
@@ -532,7 +532,7 @@ namespace TanaKanri2014
                     sql_str = "'" + date.ToShortDateString() + "'";
                     break;
                 default:
-                    //テキストフィールド用（the single quotation marks are appended at the beginning and the end of a string.）
+                    //テキストフィールド用（文字列の前後にシングルクォーテーションを付ける）
                     sql_str = "'" + atai.ToString().Replace("'", "''") + "'";
                     break;
             }

@@ -95,7 +95,7 @@ namespace TanaKanri2014
         /// </summary>
         private bool group_list()
         {
-            // メッセージの初期化
+            // 戻り値の初期化
             bool function_return = false;
 
             // 接続文字列作成
@@ -563,7 +563,7 @@ namespace TanaKanri2014
         /// <returns></returns>
         private bool Taisyo_Hozon_to_Work()
         {
-            // メッセージの初期化
+            // 戻り値の初期化
             bool function_return = false;
 
             // 接続文字列作成
@@ -698,7 +698,7 @@ namespace TanaKanri2014
         /// <returns></returns>
         private bool Delete_from_Work()
         {
-            // メッセージの初期化
+            // 戻り値の初期化
             bool function_return = false;
 
             // 接続文字列作成

@@ -1137,8 +1137,8 @@ Properties.Settings.Default.Save();
                     }
 
 
-                    // Progress is an integer percentage of rows done, for example row 3 of 8 gives
-                    // 4 * 100 / 8... more exactly (2 + 1) * 100 / 8 = 37. The multiply happens
+                    // Progress is an integer percentage of rows done, for example row 3 of 8
+                    // (i = 2) gives (2 + 1) * 100 / 8 = 37. The multiply happens
                     // before the divide so small counts do not truncate to zero. The loop only
                     // runs when the row count is above zero, so there is no division by zero.
                     backgroundWorker1.ReportProgress((i + 1) * 100 / (pDs.Tables[0].Rows.Count));
